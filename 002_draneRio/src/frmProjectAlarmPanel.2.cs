@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace draneRio
+{
+    public partial class frmProjectAlarmPanel : DockContent
+    {
+        private void frmMain_alarmPanelContentUpdate()
+        {
+            // Subscribers get null for both sender and event args, so handlers must not
+            // dereference either.
+            object sender = null;
+            EventArgs e = null;
+            jk.Invoke(sender, e);
+        }
+
+        private void frmMain_alarmPanelControlUpdate()
+        {
+            fillAlarmPanel();
+        }
+
+        private void frmDeviceAdditionDeletion_reloadProjectDeviceList()
+        {
+            fillAlarmPanel();
+        }
+    }
+}
