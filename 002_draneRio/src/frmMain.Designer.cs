@@ -17,20 +17,62 @@ namespace draneRio
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.dataGridViewAlarmList = new System.Windows.Forms.DataGridView();
+            this.columnAlarmDevice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnAlarmParameter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnAlarmValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnAlarmTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAlarmList)).BeginInit();
             this.SuspendLayout();
             // 
             // menuStrip
             // 
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
-            this.menuStrip.Size = new System.Drawing.Size(1184, 24);
+            this.menuStrip.Size = new System.Drawing.Size(1560, 24);
             this.menuStrip.TabIndex = 0;
+            // 
+            // dataGridViewAlarmList
+            // 
+            this.dataGridViewAlarmList.AllowUserToAddRows = false;
+            this.dataGridViewAlarmList.AllowUserToDeleteRows = false;
+            this.dataGridViewAlarmList.AutoGenerateColumns = false;
+            this.dataGridViewAlarmList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.columnAlarmDevice,
+            this.columnAlarmParameter,
+            this.columnAlarmValue,
+            this.columnAlarmTime});
+            this.dataGridViewAlarmList.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dataGridViewAlarmList.Name = "dataGridViewAlarmList";
+            this.dataGridViewAlarmList.ReadOnly = true;
+            this.dataGridViewAlarmList.Size = new System.Drawing.Size(1560, 150);
+            this.dataGridViewAlarmList.TabIndex = 1;
+            this.dataGridViewAlarmList.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewAlarmList_ColumnHeaderMouseClick);
+            // 
+            // alarm list columns
+            // 
+            this.columnAlarmDevice.DataPropertyName = "deviceLabel";
+            this.columnAlarmDevice.HeaderText = "Cihaz";
+            this.columnAlarmDevice.Name = "columnAlarmDevice";
+            this.columnAlarmDevice.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.columnAlarmParameter.DataPropertyName = "parameterName";
+            this.columnAlarmParameter.HeaderText = "Parametre";
+            this.columnAlarmParameter.Name = "columnAlarmParameter";
+            this.columnAlarmValue.DataPropertyName = "parameterValue";
+            this.columnAlarmValue.HeaderText = "Değer";
+            this.columnAlarmValue.Name = "columnAlarmValue";
+            this.columnAlarmTime.DataPropertyName = "alarmDateTime";
+            this.columnAlarmTime.HeaderText = "Zaman";
+            this.columnAlarmTime.Name = "columnAlarmTime";
+            this.columnAlarmTime.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            this.columnAlarmTime.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1184, 761);
+            this.ClientSize = new System.Drawing.Size(1560, 900);
+            this.Controls.Add(this.dataGridViewAlarmList);
             this.Controls.Add(this.menuStrip);
             this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuStrip;
@@ -38,10 +80,16 @@ namespace draneRio
             this.Text = "LANVOZA Modbus Studio";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.frmMain_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAlarmList)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.DataGridView dataGridViewAlarmList;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnAlarmDevice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnAlarmParameter;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnAlarmValue;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnAlarmTime;
     }
 }

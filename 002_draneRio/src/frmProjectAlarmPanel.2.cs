@@ -12,7 +12,7 @@ namespace draneRio
             // dereference either.
             object sender = null;
             EventArgs e = null;
-            jk.Invoke(sender, e);
+            _update.Invoke(sender, e);
         }
 
         private void frmMain_alarmPanelControlUpdate()
@@ -21,6 +21,16 @@ namespace draneRio
         }
 
         private void frmDeviceAdditionDeletion_reloadProjectDeviceList()
+        {
+            fillAlarmPanel();
+        }
+
+        private void frmMain_disconnectHandler()
+        {
+            fillAlarmPanel();
+        }
+
+        private void frmProjectAlarmPanel__update(object sender, EventArgs e)
         {
             fillAlarmPanel();
         }

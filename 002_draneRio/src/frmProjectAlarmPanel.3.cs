@@ -96,8 +96,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPutRegister1Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register1Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -106,9 +104,9 @@ namespace draneRio
 
                         // RegisterDefinition is expected to hold two texts joined by '_'. Piece 0
                         // is used for any language other than "eng", and piece 1 for "eng".
-                        // First() throws InvalidOperationException if no row matches both
-                        // RegisterName and Span. ElementAt(1) throws if the definition has no '_'
-                        // and the language is "eng".
+                        // First() throws InvalidOperationException if no row matches
+                        // RegisterName. ElementAt(1) throws if the definition has no '_' and the
+                        // language is "eng".
                         if (frmMain._languageSetting != "eng")
                             dipl1.pictureBox1Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
                         else
@@ -137,8 +135,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPut_1Register1Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register1Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -166,8 +162,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPutRegister2Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register2Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -196,8 +190,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPut_1Register2Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register1Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -225,8 +217,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPutRegister3Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register3Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -252,8 +242,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPut_1Register3Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register2Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -483,8 +471,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPutRegister1Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register1Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -516,8 +502,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPut_1Register1Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register1Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -544,8 +528,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPutRegister2Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register2Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -573,8 +555,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPut_1Register2Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register1Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -601,8 +581,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPutRegister3Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register3Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
@@ -628,8 +606,6 @@ namespace draneRio
                         var res = (from r in tblDeviceReg.First().AsEnumerable()
                                    where
                                    r.Field<string>("RegisterName") == item.OutPut_1Register3Name
-                                   &&
-                                   r.Field<string>("Span") == item.OutPut_1Register2Name
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),

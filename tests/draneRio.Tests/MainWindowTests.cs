@@ -11,6 +11,7 @@ namespace draneRio.Tests
         [Fact]
         public void MainWindowShowsItsTitleInTheLanguageSetting()
         {
+            Support.UseNewDatabase();
             foreach (var language in new[] { "eng", "tr" })
             {
                 frmMain._languageSetting = language;

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace draneRio.Tests
+{
+    /// <summary>
+    /// Test helpers: a fresh database for each test, private controls of a window, and the
+    /// message boxes a window shows (answered OK and recorded by caption).
+    /// </summary>
+    static class Support
+    {
+        /// <summary>
+        /// Points the program at a new database made from the schema beside the program.
+        /// </summary>
+        public static string UseNewDatabase()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "draneRio-" + Guid.NewGuid().ToString("N") + ".sdf");
+            frmMain.connectionString = "Data Source=" + file;
+            using (var con = new SqlCeConnection(frmMain.connectionString))
+            {
+                con.Open();
+                var cmd = con.CreateCommand();
+                cmd.CommandText = File.ReadAllText(Path.Combine(Application.StartupPath, "db", "obroLioStudioDB.sql"));
+                cmd.ExecuteNonQuery();
+            }
+            frmMain.db = new obroLioStudioDBContext(new SqlCeConnection(frmMain.connectionString));
+            frmMain._listProjectDevices.Clear();
+            frmMain._isConnected = false;
+            return file;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs the action; each modal window it opens is closed at once, and its caption kept.
+        /// </summary>
+        public static List<string> AnswerDialogs(Action action)
+        {
+            var captions = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    captions.Add(form.Text);
+                    form.DialogResult = DialogResult.OK;
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return captions;
+        }
+
+        /// <summary>
+        /// Lets the window's pending events run.
+        /// </summary>
+        public static void Pump(int milliseconds = 100)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            do { Application.DoEvents(); System.Threading.Thread.Sleep(10); } while (DateTime.Now < until);
+        }
+    }
+}
