@@ -101,8 +101,8 @@ namespace System.Data.SqlServerCe
             return inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
         }
 
-        // What SQLite holds, without Mono.Data.Sqlite's own reading of the declared column type:
-        // text stays text (dates included), numbers come as long or double.
+        // The value as Mono.Data.Sqlite reads it for the declared column type; text it cannot read
+        // as that type (say a datetime column holding some other text) comes back as the text.
         private object Raw(int ordinal)
         {
             if (inner.IsDBNull(ordinal))

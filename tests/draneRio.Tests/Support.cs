@@ -10,7 +10,7 @@ namespace draneRio.Tests
 {
     /// <summary>
     /// Test helpers: a fresh database for each test, private controls of a window, and the
-    /// message boxes a window shows (answered OK and recorded by caption).
+    /// message boxes a window shows (answered OK and recorded by caption, or by text where the caption is blank).
     /// </summary>
     static class Support
     {
@@ -55,7 +55,8 @@ namespace draneRio.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    captions.Add(form.Text);
+                    var message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    captions.Add(message == null || form.Text.Trim() != "" ? form.Text : (string)message.GetValue(form));
                     form.DialogResult = DialogResult.OK;
                     form.Close();
                 }
