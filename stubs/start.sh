@@ -1,8 +1,10 @@
 #!/usr/bin/env bash
-# Starts draneRio under mono: builds what is not built, then runs the program from its folder.
+# Starts draneRio under mono with its stand-ins (stubs/standins.sh): builds what is not built,
+# then runs the program from its folder; the stand-ins stop when it ends.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 bin="$root/002_draneRio/bin/Debug"
-[ -f "$bin/draneRio.exe" ] || dotnet build "$root/draneRio.sln" -nologo -v q
+[ -f "$bin/draneRio.exe" ] && [ -f "$root/stubs/ModbusDevice/bin/Debug/ModbusDevice.exe" ] || dotnet build "$root/draneRio.sln" -nologo -v q
+source "$root/stubs/standins.sh"
 cd "$bin"
-MONO_IOMAP=all mono draneRio.exe
+LD_PRELOAD="$SHIM" MONO_IOMAP=all mono draneRio.exe

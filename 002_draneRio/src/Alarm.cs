@@ -181,10 +181,31 @@ namespace draneRio
             return _AlarmListTbl;
         }
 
+        /// <summary>
+        /// Mails the alarm to the addresses saved in the connection parameters. Returns false
+        /// when the mail could not be sent, also when no address is saved.
+        /// </summary>
         public static bool sendAlarmInEmail(setAlarm _setAlarm)
         {
-            return true;
-
+            SendMail._mailAddress1 = frmMain.appSetting("Mail_1");
+            SendMail._mailAddress2 = frmMain.appSetting("Mail_2");
+            SendMail._mailAddress3 = frmMain.appSetting("Mail_3");
+            SendMail._mailAddress4 = frmMain.appSetting("Mail_4");
+            SendMail._mailAddress5 = frmMain.appSetting("Mail_5");
+            SendMail _sendMail = new SendMail();
+            if (frmMain._languageSetting == "eng")
+            {
+                _sendMail._mailSubject = "Alarm: " + _setAlarm.deviceLabel + " " + _setAlarm.parameterName;
+                _sendMail._mailBody = "Device: " + _setAlarm.deviceLabel + "\nParameter: " + _setAlarm.parameterName +
+                    "\nValue: " + _setAlarm.parameterValue + "\nTime: " + _setAlarm.alarmDateTime;
+            }
+            else
+            {
+                _sendMail._mailSubject = "Alarm: " + _setAlarm.deviceLabel + " " + _setAlarm.parameterName;
+                _sendMail._mailBody = "Cihaz: " + _setAlarm.deviceLabel + "\nParametre: " + _setAlarm.parameterName +
+                    "\nDeğer: " + _setAlarm.parameterValue + "\nZaman: " + _setAlarm.alarmDateTime;
+            }
+            return _sendMail.sendMail();
         }
 
         /// <summary>

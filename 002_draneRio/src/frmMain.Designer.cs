@@ -17,6 +17,13 @@ namespace draneRio
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.connectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.disconnectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.windowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timerPolling = new System.Windows.Forms.Timer(this.components);
+            this.timerLogging = new System.Windows.Forms.Timer(this.components);
             this.dataGridViewAlarmList = new System.Windows.Forms.DataGridView();
             this.columnAlarmDevice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnAlarmParameter = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -27,10 +34,56 @@ namespace draneRio
             // 
             // menuStrip
             // 
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.connectionToolStripMenuItem,
+            this.windowsToolStripMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1560, 24);
             this.menuStrip.TabIndex = 0;
+            // 
+            // connectionToolStripMenuItem
+            // 
+            this.connectionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.connectToolStripMenuItem,
+            this.disconnectToolStripMenuItem});
+            this.connectionToolStripMenuItem.Name = "connectionToolStripMenuItem";
+            this.connectionToolStripMenuItem.Text = "Bağlantı";
+            // 
+            // connectToolStripMenuItem
+            // 
+            this.connectToolStripMenuItem.Name = "connectToolStripMenuItem";
+            this.connectToolStripMenuItem.Text = "Bağlan";
+            this.connectToolStripMenuItem.Click += new System.EventHandler(this.connectToolStripMenuItem_Click);
+            // 
+            // disconnectToolStripMenuItem
+            // 
+            this.disconnectToolStripMenuItem.Enabled = false;
+            this.disconnectToolStripMenuItem.Name = "disconnectToolStripMenuItem";
+            this.disconnectToolStripMenuItem.Text = "Bağlantıyı Kes";
+            this.disconnectToolStripMenuItem.Click += new System.EventHandler(this.disconnectToolStripMenuItem_Click);
+            // 
+            // windowsToolStripMenuItem
+            // 
+            this.windowsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.updateRegisterToolStripMenuItem});
+            this.windowsToolStripMenuItem.Name = "windowsToolStripMenuItem";
+            this.windowsToolStripMenuItem.Text = "Pencereler";
+            // 
+            // updateRegisterToolStripMenuItem
+            // 
+            this.updateRegisterToolStripMenuItem.Name = "updateRegisterToolStripMenuItem";
+            this.updateRegisterToolStripMenuItem.Text = "Register Güncelle";
+            this.updateRegisterToolStripMenuItem.Click += new System.EventHandler(this.updateRegisterToolStripMenuItem_Click);
+            // 
+            // timerPolling
+            // 
+            this.timerPolling.Interval = 1000;
+            this.timerPolling.Tick += new System.EventHandler(this.timerPolling_Tick);
+            // 
+            // timerLogging
+            // 
+            this.timerLogging.Tick += new System.EventHandler(this.timerLogging_Tick);
             // 
             // dataGridViewAlarmList
             // 
@@ -86,6 +139,13 @@ namespace draneRio
         }
 
         private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem connectionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem connectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem disconnectToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem windowsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem updateRegisterToolStripMenuItem;
+        private System.Windows.Forms.Timer timerPolling;
+        private System.Windows.Forms.Timer timerLogging;
         private System.Windows.Forms.DataGridView dataGridViewAlarmList;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnAlarmDevice;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnAlarmParameter;

@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlServerCe;
 using System.Globalization;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using draneRio.Classes;
+using Modbus.Device;
 
 namespace draneRio
 {
@@ -22,6 +25,7 @@ namespace draneRio
         public static List<projectDevice> _listProjectDevices = new List<projectDevice>();
         public static bool _isConnected = false;
         public static string _serialPortforSetGetRegisters = ConfigurationManager.AppSettings["serialPort"];
+        public static bool _isUpdateRegisterOpened = false;
 
         public delegate void delegateAlarmPanelControlUpdateHandler();
         public static event delegateAlarmPanelControlUpdateHandler alarmPanelControlUpdate;
@@ -34,6 +38,19 @@ namespace draneRio
         /// The grid of received alarms in the open main window, which fillProjectAlarmList fills.
         /// </summary>
         private static DataGridView _alarmListGrid;
+
+        /// <summary>
+        /// The projectDevice register groups a product file can fill; each has Name, Type,
+        /// Address and Value properties.
+        /// </summary>
+        private static readonly string[] _registerRoles = { "PVRegister", "SVRegister", "PV_1Register", "SV_1Register",
+            "OutPutRegister1", "OutPutRegister2", "OutPutRegister3", "OutPut_1Register1", "OutPut_1Register2", "OutPut_1Register3",
+            "dPntRegister", "dPnt_1Register" };
+
+        private SerialPort _serialPort = new SerialPort();
+        private IModbusSerialMaster _modBusMasterSerial;
+        private List<Alarm> _alarmConfigList;
+        private DateTime _lastMailTime = DateTime.MinValue;
 
         public frmMain()
         {
@@ -51,12 +68,18 @@ namespace draneRio
                 this.columnAlarmParameter.HeaderText = "Parameter";
                 this.columnAlarmValue.HeaderText = "Value";
                 this.columnAlarmTime.HeaderText = "Time";
+                this.connectionToolStripMenuItem.Text = "Connection";
+                this.connectToolStripMenuItem.Text = "Connect";
+                this.disconnectToolStripMenuItem.Text = "Disconnect";
+                this.windowsToolStripMenuItem.Text = "Windows";
+                this.updateRegisterToolStripMenuItem.Text = "Update Registers";
             }
             else
             {
                 this.Text = "LANVOZA Modbus Studio - Ana Pencere";
             }
             frmAlarmConfig.updateAlarmList += frmAlarmConfig_updateAlarmList;
+            _alarmConfigList = Alarm.getAlarmConfigListFromDatabase();
             fillProjectDevicesList();
             fillProjectAlarmList();
             showPanel(new frmProjectAlarmPanel(), 0, 0, 600, 560);
@@ -102,7 +125,7 @@ namespace draneRio
                     int address = Convert.ToInt32(register.GetAttribute("Address"));
                     device.tblDeviceRegister.Rows.Add(type, name, address, 0, register.GetAttribute("Definition"));
                     string role = register.GetAttribute("Role");
-                    if (role != "")
+                    if (_registerRoles.Contains(role))
                     {
                         typeof(projectDevice).GetProperty(role + "Name").SetValue(device, name);
                         typeof(projectDevice).GetProperty(role + "Type").SetValue(device, type);
@@ -134,6 +157,165 @@ namespace draneRio
 
         private void frmAlarmConfig_updateAlarmList()
         {
+            _alarmConfigList = Alarm.getAlarmConfigListFromDatabase();
+        }
+
+        /// <summary>
+        /// A setting as last saved in the program's config file. ConfigurationManager.AppSettings
+        /// keeps the values read at start under Mono, even after RefreshSection.
+        /// </summary>
+        internal static string appSetting(string key)
+        {
+            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key].Value;
+        }
+
+        /// <summary>
+        /// Sets the port to the chosen serial port and the saved line parameters, with read and
+        /// write timeouts of timeout ms.
+        /// </summary>
+        public static SerialPort configureSerialPort(SerialPort port, int timeout)
+        {
+            port.PortName = _serialPortforSetGetRegisters;
+            port.BaudRate = Convert.ToInt32(appSetting("baudrate"));
+            port.DataBits = Convert.ToInt32(appSetting("dataBits"));
+            port.Parity = (Parity)Enum.Parse(typeof(Parity), appSetting("parity"));
+            port.StopBits = (StopBits)Convert.ToInt32(appSetting("stopBits"));
+            port.ReadTimeout = timeout;
+            port.WriteTimeout = timeout;
+            return port;
+        }
+
+        private void connectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                configureSerialPort(_serialPort, 100);
+                _serialPort.Open();
+            }
+            catch (Exception)
+            {
+                if (frmMain._languageSetting == "eng")
+                    MessageBox.Show("Serial port " + _serialPortforSetGetRegisters + " could not be opened.", "Connect", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    MessageBox.Show(_serialPortforSetGetRegisters + " seri portu açılamadı.", "Bağlan", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            _modBusMasterSerial = ModbusSerialMaster.CreateRtu(_serialPort);
+            _isConnected = true;
+            connectToolStripMenuItem.Enabled = false;
+            disconnectToolStripMenuItem.Enabled = true;
+            alarmPanelControlUpdate();
+            timerLogging.Interval = Convert.ToInt32(appSetting("readingPeriod")) * 60000;
+            timerLogging.Start();
+            timerPolling.Start();
+        }
+
+        private void disconnectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            timerPolling.Stop();
+            timerLogging.Stop();
+            _serialPort.Close();
+            _isConnected = false;
+            connectToolStripMenuItem.Enabled = true;
+            disconnectToolStripMenuItem.Enabled = false;
+            disconnectHandler();
+        }
+
+        /// <summary>
+        /// Reads every role register of every device, with the read its type names; a device is
+        /// ready when all its reads answered. Then the panel is refreshed and the alarms checked.
+        /// </summary>
+        private void timerPolling_Tick(object sender, EventArgs e)
+        {
+            foreach (projectDevice device in _listProjectDevices)
+            {
+                try
+                {
+                    foreach (string role in _registerRoles)
+                    {
+                        string name = (string)typeof(projectDevice).GetProperty(role + "Name").GetValue(device);
+                        if (name == null)
+                            continue;
+                        string type = (string)typeof(projectDevice).GetProperty(role + "Type").GetValue(device);
+                        ushort address = Convert.ToUInt16(typeof(projectDevice).GetProperty(role + "Address").GetValue(device));
+                        int value = readRegister(device.devicesAdress, type, address);
+                        var valueProperty = typeof(projectDevice).GetProperty(role + "Value");
+                        if (valueProperty.PropertyType == typeof(short))
+                            value = (short)value;
+                        valueProperty.SetValue(device, Convert.ChangeType(value, valueProperty.PropertyType));
+                        foreach (System.Data.DataRow row in device.tblDeviceRegister.Rows)
+                        {
+                            if ((string)row["RegisterName"] == name)
+                                row["RegisterValue"] = value;
+                        }
+                    }
+                    device.isDeviceReady = true;
+                }
+                catch (Exception)
+                {
+                    device.isDeviceReady = false;
+                }
+            }
+            alarmPanelContentUpdate();
+            checkAlarms();
+        }
+
+        private int readRegister(byte unit, string type, ushort address)
+        {
+            switch (type)
+            {
+                case "HoldingRegister": return _modBusMasterSerial.ReadHoldingRegisters(unit, address, 1)[0];
+                case "Input": return _modBusMasterSerial.ReadInputRegisters(unit, address, 1)[0];
+                case "Coil": return _modBusMasterSerial.ReadCoils(unit, address, 1)[0] ? 1 : 0;
+                default: return _modBusMasterSerial.ReadInputs(unit, address, 1)[0] ? 1 : 0;
+            }
+        }
+
+        /// <summary>
+        /// A measured value outside its alarm limits is stored once as a received alarm, and
+        /// mailed when mail is on and the mail period has passed; it is stored again only after
+        /// the value has come back inside.
+        /// </summary>
+        private void checkAlarms()
+        {
+            foreach (Alarm alarm in _alarmConfigList)
+            {
+                projectDevice device = _listProjectDevices.FirstOrDefault(d => d.deviceLabel == alarm._deviceLabel && d.isDeviceReady);
+                if (device == null)
+                    continue;
+                short value = alarm._parameterName == device.PVRegisterName ? device.PVRegisterValue : device.PV_1RegisterValue;
+                alarm._measurementValue = (float)value / device.desimalPointValue;
+                bool outside = alarm._measurementValue < alarm._lowLimit || alarm._measurementValue > alarm._upLimit;
+                if (outside && !alarm._assignAlarm)
+                {
+                    setAlarm received = new setAlarm { deviceLabel = alarm._deviceLabel, parameterName = alarm._parameterName, parameterValue = alarm._measurementValue, alarmDateTime = DateTime.Now };
+                    Alarm.saveAlarmToDatabase(received);
+                    fillProjectAlarmList();
+                    if (appSetting("sendMail") == "1" && DateTime.Now >= _lastMailTime.AddMinutes(Convert.ToInt32(appSetting("mailPeriod"))))
+                    {
+                        _lastMailTime = DateTime.Now;
+                        Alarm.sendAlarmInEmail(received);
+                    }
+                }
+                alarm._assignAlarm = outside;
+            }
+        }
+
+        /// <summary>
+        /// Every saving period the values of the ready devices are written to their tables.
+        /// </summary>
+        private void timerLogging_Tick(object sender, EventArgs e)
+        {
+            SqlScripts.writeTable(connectionString, _listProjectDevices);
+        }
+
+        private void updateRegisterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isUpdateRegisterOpened)
+            {
+                _isUpdateRegisterOpened = true;
+                new frmUpdateRegister { MdiParent = this }.Show();
+            }
         }
     }
 }

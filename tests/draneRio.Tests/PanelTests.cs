@@ -35,12 +35,6 @@ namespace draneRio.Tests
             return _main.MdiChildren.OfType<T>().Single();
         }
 
-        private static void StoreDevice(string label, string group, string product, int address)
-        {
-            frmMain.db.TblProjectDevice.InsertOnSubmit(new TblProjectDevice { DeviceLabel = label, DeviceAddress = address, ProductGroup = group, ProductName = product, ProductExplanation = "", IsDeviceSelected = true, DesimalPointValue = 1 });
-            frmMain.db.SubmitChanges();
-        }
-
         [Fact]
         public void AddingADeviceStoresItMakesItsTableAndListsItAndRemovingClearsAllOfIt()
         {
@@ -94,8 +88,8 @@ namespace draneRio.Tests
         [Fact]
         public void OfflinePanelShowsACardPerChannelWithOutputHints()
         {
-            StoreDevice("Oven", "ET", "ET1122", 1);
-            StoreDevice("Mixer", "EUC9526", "EUC9526", 2);
+            Support.StoreDevice("Oven", "ET", "ET1122", 1);
+            Support.StoreDevice("Mixer", "EUC9526", "EUC9526", 2);
 
             var cards = Support.Get<FlowLayoutPanel>(Panel<frmProjectAlarmPanel>(), "flowLayoutPanel").Controls.Cast<myDigitalDisplay>().ToList();
 
@@ -137,7 +131,7 @@ namespace draneRio.Tests
         [Fact]
         public void AlarmSettingWithANonNumericLimitIsNotStored()
         {
-            StoreDevice("Oven", "ET", "ET1122", 1);
+            Support.StoreDevice("Oven", "ET", "ET1122", 1);
             var window = Panel<frmAlarmConfig>();
             Support.Get<ComboBox>(window, "comboBoxProjectDevices").SelectedItem = "Oven";
             Support.AnswerDialogs(() => Support.Get<ComboBox>(window, "comboBoxParameters").SelectedItem = "PV");

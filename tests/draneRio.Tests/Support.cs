@@ -31,7 +31,37 @@ namespace draneRio.Tests
             frmMain.db = new obroLioStudioDBContext(new SqlCeConnection(frmMain.connectionString));
             frmMain._listProjectDevices.Clear();
             frmMain._isConnected = false;
+            ResetStaticEvents(typeof(frmMain), typeof(frmDeviceAdditionDeletion), typeof(frmAlarmConfig), typeof(frmProjectAlarmPanel));
             return file;
+        }
+
+        /// <summary>
+        /// The windows subscribe to static events and never leave them; the program has one main
+        /// window, the tests one a test, so the handlers of earlier tests' windows are dropped.
+        /// </summary>
+        static void ResetStaticEvents(params Type[] types)
+        {
+            foreach (var type in types)
+                foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                    field.SetValue(null, null);
+        }
+
+        public static void StoreDevice(string label, string group, string product, int address)
+        {
+            frmMain.db.TblProjectDevice.InsertOnSubmit(new TblProjectDevice { DeviceLabel = label, DeviceAddress = address, ProductGroup = group, ProductName = product, ProductExplanation = "", IsDeviceSelected = true, DesimalPointValue = 1 });
+            frmMain.db.SubmitChanges();
+        }
+
+        /// <summary>
+        /// Sets one register of the device stand-in (its register file, which it reads again when
+        /// it changes).
+        /// </summary>
+        public static void SetRegister(int unit, string kind, int address, int value)
+        {
+            string file = Environment.GetEnvironmentVariable("DRANERIO_REGISTERS");
+            var lines = File.ReadAllLines(file).Where(l => !l.Split('#')[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Take(3).SequenceEqual(new[] { unit.ToString(), kind, address.ToString() })).ToList();
+            lines.Add(unit + " " + kind + " " + address + " " + value);
+            File.WriteAllLines(file, lines);
         }
 
         public static T Get<T>(object owner, string name)
