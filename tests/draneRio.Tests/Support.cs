@@ -53,6 +53,16 @@ namespace draneRio.Tests
         }
 
         /// <summary>
+        /// Saves one setting in the config file, as frmConnectionParameter does.
+        /// </summary>
+        public static void SetSetting(string key, string value)
+        {
+            var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+            config.AppSettings.Settings[key].Value = value;
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
+        }
+
+        /// <summary>
         /// Sets one register of the device stand-in (its register file, which it reads again when
         /// it changes).
         /// </summary>
