@@ -117,6 +117,7 @@ namespace draneRio
             this.toolStripButtonRefresh.Name = "toolStripButtonRefresh";
             this.toolStripButtonRefresh.Size = new System.Drawing.Size(24, 27);
             this.toolStripButtonRefresh.Text = "Yenile";
+            this.toolStripButtonRefresh.Click += new System.EventHandler(this.frmET1124A_Load_1);
             // 
             // toolStripLabelConnectionStatus
             // 

@@ -61,6 +61,7 @@ namespace draneRio
             this.toolStripButtonRefresh.Name = "toolStripButtonRefresh";
             this.toolStripButtonRefresh.Size = new System.Drawing.Size(24, 24);
             this.toolStripButtonRefresh.Text = "toolStripButton1";
+            this.toolStripButtonRefresh.Click += new System.EventHandler(this.frmEUP1122_Load);
             // 
             // toolStripLabelConnectionStatus
             // 

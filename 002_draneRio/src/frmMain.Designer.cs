@@ -22,6 +22,15 @@ namespace draneRio
             this.disconnectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.updateRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.midanoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.configurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.et1122ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.et1124AToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.et1124Av1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.eup1122ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.eup1122v1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timerPolling = new System.Windows.Forms.Timer(this.components);
             this.timerLogging = new System.Windows.Forms.Timer(this.components);
             this.dataGridViewAlarmList = new System.Windows.Forms.DataGridView();
@@ -36,7 +45,8 @@ namespace draneRio
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.connectionToolStripMenuItem,
-            this.windowsToolStripMenuItem});
+            this.windowsToolStripMenuItem,
+            this.configurationToolStripMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1560, 24);
@@ -66,7 +76,10 @@ namespace draneRio
             // windowsToolStripMenuItem
             // 
             this.windowsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.updateRegisterToolStripMenuItem});
+            this.updateRegisterToolStripMenuItem,
+            this.reportToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.midanoToolStripMenuItem});
             this.windowsToolStripMenuItem.Name = "windowsToolStripMenuItem";
             this.windowsToolStripMenuItem.Text = "Pencereler";
             // 
@@ -75,6 +88,65 @@ namespace draneRio
             this.updateRegisterToolStripMenuItem.Name = "updateRegisterToolStripMenuItem";
             this.updateRegisterToolStripMenuItem.Text = "Register Güncelle";
             this.updateRegisterToolStripMenuItem.Click += new System.EventHandler(this.updateRegisterToolStripMenuItem_Click);
+            // 
+            // reportToolStripMenuItem
+            // 
+            this.reportToolStripMenuItem.Name = "reportToolStripMenuItem";
+            this.reportToolStripMenuItem.Text = "Rapor";
+            this.reportToolStripMenuItem.Click += new System.EventHandler(this.reportToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Grafik";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // midanoToolStripMenuItem
+            // 
+            this.midanoToolStripMenuItem.Name = "midanoToolStripMenuItem";
+            this.midanoToolStripMenuItem.Text = "MIDANO Sayaçları";
+            this.midanoToolStripMenuItem.Click += new System.EventHandler(this.midanoToolStripMenuItem_Click);
+            // 
+            // configurationToolStripMenuItem
+            // 
+            this.configurationToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.et1122ToolStripMenuItem,
+            this.et1124AToolStripMenuItem,
+            this.et1124Av1ToolStripMenuItem,
+            this.eup1122ToolStripMenuItem,
+            this.eup1122v1ToolStripMenuItem});
+            this.configurationToolStripMenuItem.Name = "configurationToolStripMenuItem";
+            this.configurationToolStripMenuItem.Text = "Konfigürasyon";
+            // 
+            // et1122ToolStripMenuItem
+            // 
+            this.et1122ToolStripMenuItem.Name = "et1122ToolStripMenuItem";
+            this.et1122ToolStripMenuItem.Text = "ET1122";
+            this.et1122ToolStripMenuItem.Click += new System.EventHandler(this.et1122ToolStripMenuItem_Click);
+            // 
+            // et1124AToolStripMenuItem
+            // 
+            this.et1124AToolStripMenuItem.Name = "et1124AToolStripMenuItem";
+            this.et1124AToolStripMenuItem.Text = "ET1124A";
+            this.et1124AToolStripMenuItem.Click += new System.EventHandler(this.et1124AToolStripMenuItem_Click);
+            // 
+            // et1124Av1ToolStripMenuItem
+            // 
+            this.et1124Av1ToolStripMenuItem.Name = "et1124Av1ToolStripMenuItem";
+            this.et1124Av1ToolStripMenuItem.Text = "ET1124A v1";
+            this.et1124Av1ToolStripMenuItem.Click += new System.EventHandler(this.et1124AToolStripMenuItem_Click);
+            // 
+            // eup1122ToolStripMenuItem
+            // 
+            this.eup1122ToolStripMenuItem.Name = "eup1122ToolStripMenuItem";
+            this.eup1122ToolStripMenuItem.Text = "EUP1122";
+            this.eup1122ToolStripMenuItem.Click += new System.EventHandler(this.eup1122ToolStripMenuItem_Click);
+            // 
+            // eup1122v1ToolStripMenuItem
+            // 
+            this.eup1122v1ToolStripMenuItem.Name = "eup1122v1ToolStripMenuItem";
+            this.eup1122v1ToolStripMenuItem.Text = "EUP1122 v1";
+            this.eup1122v1ToolStripMenuItem.Click += new System.EventHandler(this.eup1122ToolStripMenuItem_Click);
             // 
             // timerPolling
             // 
@@ -144,6 +216,15 @@ namespace draneRio
         private System.Windows.Forms.ToolStripMenuItem disconnectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem windowsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem updateRegisterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem reportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem midanoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem configurationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem et1122ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem et1124AToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem et1124Av1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem eup1122ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem eup1122v1ToolStripMenuItem;
         private System.Windows.Forms.Timer timerPolling;
         private System.Windows.Forms.Timer timerLogging;
         private System.Windows.Forms.DataGridView dataGridViewAlarmList;

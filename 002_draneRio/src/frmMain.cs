@@ -26,6 +26,14 @@ namespace draneRio
         public static bool _isConnected = false;
         public static string _serialPortforSetGetRegisters = ConfigurationManager.AppSettings["serialPort"];
         public static bool _isUpdateRegisterOpened = false;
+        public static bool _isReportCreateOpened = false;
+        public static bool _isDrawGraphOpened = false;
+        public static bool _isETConfigurationPageOpened = false;
+        public static bool _isET1124AConfigurationPageOpened = false;
+        public static bool _isEUP1122ConfigurationPageOpened = false;
+        public static bool _isET1124A_v1_Selected = false;
+        public static bool _isEUP1122_v1_Selected = false;
+        public static bool _isMIDANOPanelPageOpened = false;
 
         public delegate void delegateAlarmPanelControlUpdateHandler();
         public static event delegateAlarmPanelControlUpdateHandler alarmPanelControlUpdate;
@@ -73,6 +81,10 @@ namespace draneRio
                 this.disconnectToolStripMenuItem.Text = "Disconnect";
                 this.windowsToolStripMenuItem.Text = "Windows";
                 this.updateRegisterToolStripMenuItem.Text = "Update Registers";
+                this.reportToolStripMenuItem.Text = "Report";
+                this.graphToolStripMenuItem.Text = "Graph";
+                this.midanoToolStripMenuItem.Text = "MIDANO Counters";
+                this.configurationToolStripMenuItem.Text = "Configuration";
             }
             else
             {
@@ -315,6 +327,65 @@ namespace draneRio
             {
                 _isUpdateRegisterOpened = true;
                 new frmUpdateRegister { MdiParent = this }.Show();
+            }
+        }
+
+        private void reportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isReportCreateOpened)
+            {
+                _isReportCreateOpened = true;
+                new frmReportCreate { MdiParent = this }.Show();
+            }
+        }
+
+        private void graphToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isDrawGraphOpened)
+            {
+                _isDrawGraphOpened = true;
+                new frmDrawGraph { MdiParent = this }.Show();
+            }
+        }
+
+        private void midanoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isMIDANOPanelPageOpened)
+            {
+                _isMIDANOPanelPageOpened = true;
+                new frmMIDANOPanel { MdiParent = this }.Show();
+            }
+        }
+
+        private void et1122ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isETConfigurationPageOpened)
+            {
+                _isETConfigurationPageOpened = true;
+                new frmET1122 { MdiParent = this }.Show();
+            }
+        }
+
+        /// <summary>
+        /// ET1124A and its v1 variant share one window; the v1 item selects the variant first.
+        /// </summary>
+        private void et1124AToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isET1124AConfigurationPageOpened)
+            {
+                _isET1124AConfigurationPageOpened = true;
+                _isET1124A_v1_Selected = sender == et1124Av1ToolStripMenuItem;
+                new frmET1124A { MdiParent = this }.Show();
+            }
+        }
+
+        private void eup1122ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!_isEUP1122ConfigurationPageOpened)
+            {
+                _isEUP1122ConfigurationPageOpened = true;
+                _isEUP1122_v1_Selected = sender == eup1122v1ToolStripMenuItem;
+                new frmEUP1122 { MdiParent = this }.Show();
             }
         }
     }

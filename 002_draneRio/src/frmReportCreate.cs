@@ -7,7 +7,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using System.IO;
 using Modbus.Device;
 using Modbus.Utility;
-using Digital_Display;
+using DigitalDisplay;
 using draneRio.Classes;
 
 namespace draneRio
