@@ -87,20 +87,12 @@ namespace draneRio.Tests
         [Fact]
         public void ConnectingToAMissingPortSaysSoAndStaysDisconnected()
         {
-            string port = frmMain._serialPortforSetGetRegisters;
             frmMain._serialPortforSetGetRegisters = "/dev/ttyMissing";
-            try
-            {
-                _main.Show();
-                Support.Pump();
-                var captions = Support.AnswerDialogs(() => Support.Get<ToolStripMenuItem>(_main, "connectToolStripMenuItem").PerformClick());
-                Assert.Equal(new[] { "Connect" }, captions);
-                Assert.False(frmMain._isConnected);
-            }
-            finally
-            {
-                frmMain._serialPortforSetGetRegisters = port;
-            }
+            _main.Show();
+            Support.Pump();
+            var captions = Support.AnswerDialogs(() => Support.Get<ToolStripMenuItem>(_main, "connectToolStripMenuItem").PerformClick());
+            Assert.Equal(new[] { "Connect" }, captions);
+            Assert.False(frmMain._isConnected);
         }
 
         [Fact]

@@ -31,6 +31,7 @@ namespace draneRio.Tests
             frmMain.db = new obroLioStudioDBContext(new SqlCeConnection(frmMain.connectionString));
             frmMain._listProjectDevices.Clear();
             frmMain._isConnected = false;
+            frmMain._serialPortforSetGetRegisters = Environment.GetEnvironmentVariable("DRANERIO_TTY");
             ResetStaticEvents(typeof(frmMain), typeof(frmDeviceAdditionDeletion), typeof(frmAlarmConfig), typeof(frmProjectAlarmPanel));
             return file;
         }
