@@ -129,6 +129,50 @@ namespace draneRio.Tests
         }
 
         [Fact]
+        public void AlarmListShowsReceivedAlarmsByTimeOrByDeviceOnAHeaderClick()
+        {
+            Alarm.saveAlarmToDatabase(new setAlarm { deviceLabel = "Press", parameterName = "PV", parameterValue = 1, alarmDateTime = DateTime.Now.AddMinutes(-1) });
+            Alarm.saveAlarmToDatabase(new setAlarm { deviceLabel = "Oven", parameterName = "PV", parameterValue = 2, alarmDateTime = DateTime.Now });
+            Panel<frmAlarmConfig>();
+            var list = Support.Get<DataGridView>(_main, "dataGridViewAlarmList");
+            Func<string[]> devices = () => list.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
+            Assert.Equal(new[] { "Press", "Oven" }, devices());
+
+            Support.Call(_main, "dataGridViewAlarmList_ColumnHeaderMouseClick", list, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(new[] { "Oven", "Press" }, devices());
+
+            Support.Call(_main, "dataGridViewAlarmList_ColumnHeaderMouseClick", list, new DataGridViewCellMouseEventArgs(3, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(new[] { "Press", "Oven" }, devices());
+        }
+
+        [Fact]
+        public void AlarmListWindowShowsTheStoredSettingsAndFollowsAnAddition()
+        {
+            Support.StoreDevice("Oven", "ET", "ET1122", 1);
+            var window = Panel<frmAlarmConfig>();
+            Support.Get<Button>(window, "btnAlarmList").PerformClick();
+            var listWindow = Application.OpenForms.OfType<frmConfiguratedAlarms>().Single();
+            try
+            {
+                var grid = Support.Get<DataGridView>(listWindow, "dataGridViewAlarms");
+                Assert.Empty(grid.Rows);
+
+                Support.Get<ComboBox>(window, "comboBoxProjectDevices").SelectedItem = "Oven";
+                Support.AnswerDialogs(() => Support.Get<ComboBox>(window, "comboBoxParameters").SelectedItem = "PV");
+                Support.Get<TextBox>(window, "txtLowLimit").Text = "10";
+                Support.Get<TextBox>(window, "txtUpLimit").Text = "90.5";
+                Support.Get<TextBox>(window, "txtAlarmDefinition").Text = "too hot";
+                Support.AnswerDialogs(() => Support.Get<Button>(window, "btnAlarmAdd").PerformClick());
+
+                Assert.Equal(new object[] { "Oven", "PV", 10f, 90.5f, "too hot" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+            finally
+            {
+                listWindow.Close();
+            }
+        }
+
+        [Fact]
         public void AlarmSettingWithANonNumericLimitIsNotStored()
         {
             Support.StoreDevice("Oven", "ET", "ET1122", 1);
