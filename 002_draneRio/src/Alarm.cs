@@ -193,15 +193,14 @@ namespace draneRio
             SendMail._mailAddress4 = frmMain.appSetting("Mail_4");
             SendMail._mailAddress5 = frmMain.appSetting("Mail_5");
             SendMail _sendMail = new SendMail();
+            _sendMail._mailSubject = "Alarm: " + _setAlarm.deviceLabel + " " + _setAlarm.parameterName;
             if (frmMain._languageSetting == "eng")
             {
-                _sendMail._mailSubject = "Alarm: " + _setAlarm.deviceLabel + " " + _setAlarm.parameterName;
                 _sendMail._mailBody = "Device: " + _setAlarm.deviceLabel + "\nParameter: " + _setAlarm.parameterName +
                     "\nValue: " + _setAlarm.parameterValue + "\nTime: " + _setAlarm.alarmDateTime;
             }
             else
             {
-                _sendMail._mailSubject = "Alarm: " + _setAlarm.deviceLabel + " " + _setAlarm.parameterName;
                 _sendMail._mailBody = "Cihaz: " + _setAlarm.deviceLabel + "\nParametre: " + _setAlarm.parameterName +
                     "\nDeğer: " + _setAlarm.parameterValue + "\nZaman: " + _setAlarm.alarmDateTime;
             }

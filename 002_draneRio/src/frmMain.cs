@@ -321,49 +321,44 @@ namespace draneRio
             SqlScripts.writeTable(connectionString, _listProjectDevices);
         }
 
+        /// <summary>
+        /// Opens a menu window as a child of the main window, unless its flag says it is open;
+        /// the window clears its flag when it closes.
+        /// </summary>
+        private void showWindow(ref bool isOpened, Func<Form> window)
+        {
+            if (!isOpened)
+            {
+                isOpened = true;
+                Form form = window();
+                form.MdiParent = this;
+                form.Show();
+            }
+        }
+
         private void updateRegisterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!_isUpdateRegisterOpened)
-            {
-                _isUpdateRegisterOpened = true;
-                new frmUpdateRegister { MdiParent = this }.Show();
-            }
+            showWindow(ref _isUpdateRegisterOpened, () => new frmUpdateRegister());
         }
 
         private void reportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!_isReportCreateOpened)
-            {
-                _isReportCreateOpened = true;
-                new frmReportCreate { MdiParent = this }.Show();
-            }
+            showWindow(ref _isReportCreateOpened, () => new frmReportCreate());
         }
 
         private void graphToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!_isDrawGraphOpened)
-            {
-                _isDrawGraphOpened = true;
-                new frmDrawGraph { MdiParent = this }.Show();
-            }
+            showWindow(ref _isDrawGraphOpened, () => new frmDrawGraph());
         }
 
         private void midanoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!_isMIDANOPanelPageOpened)
-            {
-                _isMIDANOPanelPageOpened = true;
-                new frmMIDANOPanel { MdiParent = this }.Show();
-            }
+            showWindow(ref _isMIDANOPanelPageOpened, () => new frmMIDANOPanel());
         }
 
         private void et1122ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!_isETConfigurationPageOpened)
-            {
-                _isETConfigurationPageOpened = true;
-                new frmET1122 { MdiParent = this }.Show();
-            }
+            showWindow(ref _isETConfigurationPageOpened, () => new frmET1122());
         }
 
         /// <summary>
@@ -372,21 +367,15 @@ namespace draneRio
         private void et1124AToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!_isET1124AConfigurationPageOpened)
-            {
-                _isET1124AConfigurationPageOpened = true;
                 _isET1124A_v1_Selected = sender == et1124Av1ToolStripMenuItem;
-                new frmET1124A { MdiParent = this }.Show();
-            }
+            showWindow(ref _isET1124AConfigurationPageOpened, () => new frmET1124A());
         }
 
         private void eup1122ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!_isEUP1122ConfigurationPageOpened)
-            {
-                _isEUP1122ConfigurationPageOpened = true;
                 _isEUP1122_v1_Selected = sender == eup1122v1ToolStripMenuItem;
-                new frmEUP1122 { MdiParent = this }.Show();
-            }
+            showWindow(ref _isEUP1122ConfigurationPageOpened, () => new frmEUP1122());
         }
     }
 }
