@@ -7,4 +7,7 @@ bin="$root/002_draneRio/bin/Debug"
 [ -f "$bin/draneRio.exe" ] && [ -f "$root/stubs/ModbusDevice/bin/Debug/ModbusDevice.exe" ] || dotnet build "$root/draneRio.sln" -nologo -v q
 source "$root/stubs/standins.sh"
 cd "$bin"
-LD_PRELOAD="$SHIM" MONO_IOMAP=all mono draneRio.exe
+# Mono names a process after its executable file, so the program runs under a copy of mono
+# called draneRio: then Program.cs finds an instance already running by that name.
+[ -x draneRio ] || cp "$(readlink -f "$(command -v mono)")" draneRio
+LD_PRELOAD="$SHIM" MONO_IOMAP=all ./draneRio draneRio.exe
