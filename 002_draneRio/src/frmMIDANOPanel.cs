@@ -477,6 +477,15 @@ namespace draneRio
                 MIDANODisplay uc = new MIDANODisplay();
                 uc.lblDevice.Text = midanoD._deviceLabel;
                 uc.Tag = midanoD._deviceLabel;
+                // A double-click on the card opens its big display, one at a time.
+                uc.DoubleClick += (s, e) =>
+                {
+                    if (!_isMyDeviceFormOpened)
+                    {
+                        _isMyDeviceFormOpened = true;
+                        new frmMIDANODevice { _deviceLabel = (string)uc.Tag }.Show();
+                    }
+                };
                 flowLayoutPanelMIDANODevices.Controls.Add(uc);
             }
         }
