@@ -103,8 +103,9 @@ namespace draneRio
                 }
             }
 
-            // check the selected serial port exists.
-            var selectedSerialPort = ConfigurationManager.AppSettings["serialPort"];
+            // check the selected serial port exists: the one configureSerialPort opens below
+            // (ConfigurationManager.AppSettings keeps the start-up value under Mono).
+            var selectedSerialPort = frmMain._serialPortforSetGetRegisters;
             // Polling starts only if the configured port name is among the ports Windows currently
             // reports.
             var chkSP = false;
