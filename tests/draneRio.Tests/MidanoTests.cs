@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using DigitalDisplay;
+using Xunit;
+
+namespace draneRio.Tests
+{
+    /// <summary>
+    /// The MIDANO panel, opened from frmMain's menu, against the device stand-in's MIDANO counter
+    /// at unit 5 (stubs/registers.txt). The device list and the logs beside the program are put
+    /// back as they were after each test.
+    /// </summary>
+    public class MidanoTests : IDisposable
+    {
+        [DllImport("libc")] static extern int symlink(string target, string linkPath);
+
+        private readonly frmMain _main;
+        private readonly string _folder = Path.Combine(Application.StartupPath, "MIDANO");
+        private readonly string _list = Path.Combine(Application.StartupPath, "MIDANO", "ECHdevicelist.csv");
+        private readonly byte[] _listBytes;
+        private readonly string[] _files;
+        // Mono's SerialPort.GetPortNames lists only /dev/ttyS*, /dev/ttyUSB* and /dev/ttyACM*, and the
+        // panel opens its port only when it is listed: a link of that name to the test's port.
+        private readonly string _port = "/dev/ttyUSB-draneRio-" + Guid.NewGuid().ToString("N");
+
+        public MidanoTests()
+        {
+            frmMain._languageSetting = "eng";
+            Support.UseNewDatabase();
+            _listBytes = File.ReadAllBytes(_list);
+            _files = Directory.GetFiles(_folder);
+            _main = new frmMain();
+            symlink(frmMain._serialPortforSetGetRegisters, _port);
+            frmMain._serialPortforSetGetRegisters = _port;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList())
+                form.Close();
+            _main.Dispose();
+            File.Delete(_port);
+            File.WriteAllBytes(_list, _listBytes);
+            foreach (string file in Directory.GetFiles(_folder).Except(_files))
+                File.Delete(file);
+        }
+
+        private frmMIDANOPanel OpenPanel()
+        {
+            Assert.Empty(OpenPanelAnswering());
+            return _main.MdiChildren.OfType<frmMIDANOPanel>().Single();
+        }
+
+        private List<string> OpenPanelAnswering()
+        {
+            _main.Show();
+            return Support.AnswerDialogs(() => { Support.Get<ToolStripMenuItem>(_main, "midanoToolStripMenuItem").PerformClick(); Support.Pump(); });
+        }
+
+        private static List<string> Add(frmMIDANOPanel panel, string name, string address)
+        {
+            Support.Get<TextBox>(panel, "txtDevice").Text = name;
+            Support.Get<TextBox>(panel, "txtModbusAddr").Text = address;
+            return Support.AnswerDialogs(() => Support.Get<Button>(panel, "btnEkle").PerformClick());
+        }
+
+        private static MIDANODisplay[] Cards(frmMIDANOPanel panel)
+        {
+            return Support.Get<FlowLayoutPanel>(panel, "flowLayoutPanelMIDANODevices").Controls.Cast<MIDANODisplay>().ToArray();
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                Support.Pump(50);
+            Assert.True(done());
+        }
+
+        private static string Text(string file)
+        {
+            return File.ReadAllText(file);
+        }
+
+        [Fact]
+        public void AddingADeviceAppendsItToTheListFileAndShowsItsCard()
+        {
+            var panel = OpenPanel();
+            Assert.Empty(Add(panel, "Counter", "5"));
+
+            Assert.Equal(_listBytes.Concat(Encoding.UTF8.GetBytes("Counter;5\n")), File.ReadAllBytes(_list));
+            Assert.Equal(new[] { "Counter" }, Cards(panel).Select(c => c.lblDevice.Text));
+
+            panel.Close();
+            Assert.Equal(new object[] { "Counter" }, Cards(OpenPanel()).Select(c => c.Tag));
+        }
+
+        [Fact]
+        public void AnEmptyNameAddsNothing()
+        {
+            var panel = OpenPanel();
+            Assert.Equal(new[] { "Please check device name and modbus Address , use different device name and modbus address." }, Add(panel, "", "5"));
+            Assert.Equal(_listBytes, File.ReadAllBytes(_list));
+            Assert.Empty(Cards(panel));
+        }
+
+        [Fact]
+        public void ASecondDeviceOnTheSameAddressIsRefused()
+        {
+            var panel = OpenPanel();
+            Add(panel, "Counter", "5");
+            Assert.Single(Add(panel, "Other", "5"));
+            Assert.Equal(new[] { "Counter" }, Cards(panel).Select(c => c.lblDevice.Text));
+        }
+
+        [Fact]
+        public void DeletingRemovesItsLine()
+        {
+            var panel = OpenPanel();
+            Add(panel, "Counter", "5");
+            Add(panel, "Other", "6");
+            string withBoth = Text(_list);
+
+            Support.Get<ComboBox>(panel, "cmbDeviceList").SelectedItem = "Counter";
+            Support.Get<Button>(panel, "btnSil").PerformClick();
+
+            Assert.Equal(withBoth.Replace("Counter;5\n", ""), Text(_list));
+            Assert.Equal(new[] { "Other" }, Cards(panel).Select(c => c.lblDevice.Text));
+        }
+
+        [Fact]
+        public void APortThatIsNotThereIsReportedAndConnectStaysOff()
+        {
+            frmMain._serialPortforSetGetRegisters = "/dev/ttyUSB-draneRio-missing";
+            Assert.Equal(new[] { "Please check serial port and connection configuration." }, OpenPanelAnswering());
+            Assert.False(Support.Get<Button>(_main.MdiChildren.OfType<frmMIDANOPanel>().Single(), "btnConnect").Enabled);
+        }
+
+        [Fact]
+        public void ConnectAndATickShowTheCountersOnTheCardAndInTheBigDisplay()
+        {
+            var panel = OpenPanel();
+            Add(panel, "Ghost", "9");
+            Add(panel, "Counter", "5");
+            PumpUntil(() => Support.Get<Button>(panel, "btnConnect").Enabled);
+            Support.Get<Button>(panel, "btnConnect").PerformClick();
+
+            var ghost = Cards(panel)[0];
+            var card = Cards(panel)[1];
+            PumpUntil(() => card.digitalDisplayControlI14.DigitText == "3000");
+            Assert.Equal(new[] { "123456", "42", "999999", "-250", "ABCDEF", "1500", "3000" },
+                new[] { card.digitalDisplayControlI0, card.digitalDisplayControlI2, card.digitalDisplayControlI4, card.digitalDisplayControlI6, card.digitalDisplayControlI10, card.digitalDisplayControlI12, card.digitalDisplayControlI14 }.Select(d => d.DigitText));
+            Assert.Equal("Counter device is in Tachometer Mode.", card.lblDevice.Text);
+            Assert.Equal(" CONNECTION ERROR", ghost.lblDevice.Text);
+
+            Support.Call(card, "OnDoubleClick", EventArgs.Empty);
+            Support.Call(card, "OnDoubleClick", EventArgs.Empty);
+            var big = Application.OpenForms.OfType<frmMIDANODevice>().Single();
+            PumpUntil(() => big.myDisplay.digitalDisplayControlI8.DigitText == "100000");
+            Assert.Equal(new[] { "Counter", "123456", "999999", "ABCDEF" }, new[] { big.Text, big.myDisplay.digitalDisplayControlI0.DigitText, big.myDisplay.digitalDisplayControlI4.DigitText, big.myDisplay.digitalDisplayControlI10.DigitText });
+
+            // A row is logged on the tick that completes a minute (240 ticks of 250 ms).
+            string log = Path.Combine(_folder, "Counter.csv");
+            panel.counter = 239;
+            PumpUntil(() => File.Exists(log) && Text(log).Split('\n').Length == 3);
+            Assert.StartsWith("Time;Counter;Batch Counter;Total;Counter Hold;Counter2;Tachometer CPA;Tachometer CPB\n", Text(log));
+            Assert.EndsWith(";123456;42;999999;-250;ABCDEF;1500;3000;\n", Text(log));
+
+            Support.Get<Button>(panel, "btnDisconnect").PerformClick();
+            Assert.Equal("0", card.digitalDisplayControlI0.DigitText);
+        }
+
+        [Fact]
+        public void AReportCopiesTheLogToTheDesktopFolder()
+        {
+            var panel = OpenPanel();
+            Add(panel, "Counter", "5");
+            string log = Path.Combine(_folder, "Counter.csv");
+            File.WriteAllText(log, "Time;Counter\n01/02/2026 - 9:30;7;\n");
+            // Mono takes the Desktop from XDG_DESKTOP_DIR, read when asked; HOME is read once at start.
+            string desktop = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "draneRio-desktop-" + Guid.NewGuid().ToString("N"))).FullName;
+            string before = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            try
+            {
+                var report = Support.Get<Button>(panel, "btnReport");
+                Assert.Equal(new[] { "Please select device." }, Support.AnswerDialogs(report.PerformClick));
+                Support.Get<ComboBox>(panel, "cmbDeviceList").SelectedItem = "Counter";
+                Assert.Equal(new[] { "Report is created to desktop." }, Support.AnswerDialogs(report.PerformClick));
+
+                string copy = Directory.GetFiles(desktop).Single();
+                Assert.StartsWith("Counter_rpr_", Path.GetFileName(copy));
+                Assert.Equal(Text(log), Text(copy));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", before);
+                Directory.Delete(desktop, true);
+            }
+        }
+    }
+}
