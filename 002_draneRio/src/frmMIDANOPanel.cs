@@ -103,8 +103,9 @@ namespace draneRio
                 }
             }
 
-            // check the selected serial port exists.
-            var selectedSerialPort = ConfigurationManager.AppSettings["serialPort"];
+            // check the selected serial port exists: the one configureSerialPort opens below
+            // (ConfigurationManager.AppSettings keeps the start-up value under Mono).
+            var selectedSerialPort = frmMain._serialPortforSetGetRegisters;
             // Polling starts only if the configured port name is among the ports Windows currently
             // reports.
             var chkSP = false;
@@ -477,6 +478,15 @@ namespace draneRio
                 MIDANODisplay uc = new MIDANODisplay();
                 uc.lblDevice.Text = midanoD._deviceLabel;
                 uc.Tag = midanoD._deviceLabel;
+                // A double-click on the card opens its big display, one at a time.
+                uc.DoubleClick += (s, e) =>
+                {
+                    if (!_isMyDeviceFormOpened)
+                    {
+                        _isMyDeviceFormOpened = true;
+                        new frmMIDANODevice { _deviceLabel = (string)uc.Tag }.Show();
+                    }
+                };
                 flowLayoutPanelMIDANODevices.Controls.Add(uc);
             }
         }
