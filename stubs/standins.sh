@@ -23,11 +23,13 @@ if [ ! -e "$TTY" ]; then
 fi
 
 mkdir -p "$MAILDIR"
-cert=$(python3 "$stubs/MailServer/smtp_stub.py" --make-cert)
+# One certificate for every checkout on this machine: cert-sync leaves only the one it is given.
+certdir=/tmp/draneRio-mail-cert
+cert=$(python3 "$stubs/MailServer/smtp_stub.py" --make-cert --certdir "$certdir")
 grep -q '[[:space:]]mail\.alerts\.example\b' /etc/hosts || echo '127.0.0.1 mail.alerts.example' >> /etc/hosts
 # cert-sync of Mono 6.8 drops a re-made certificate of the same subject on its first run.
 cert-sync --quiet --user "$cert"; cert-sync --quiet --user "$cert"
 if ! (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null; then
-    python3 "$stubs/MailServer/smtp_stub.py" "$MAILDIR" 2>/tmp/draneRio-mail.log & standin_pids+=($!)
+    python3 "$stubs/MailServer/smtp_stub.py" "$MAILDIR" --certdir "$certdir" 2>/tmp/draneRio-mail.log & standin_pids+=($!)
     for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.1; done
 fi
