@@ -992,17 +992,17 @@ namespace draneRio
                         
 
                         // Even modes are shown with one decimal place as value/10. The split on
-                        // ',' relies on a comma decimal separator in the current culture. For
-                        // example, 253 gives "25,3" and is shown as "25.3". A whole result such as
+                        // ',' or '.' takes the decimal separator of any culture. For example, 253
+                        // gives "25,3" or "25.3" and is shown as "25.3". A whole result such as
                         // 250 gives "25" and is shown as "25.0".
                         if ((ioMode == 0) || (ioMode == 2) || (ioMode == 4) || (ioMode == 6) || (ioMode == 8))// Analoq
                         {
 
-                            (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = ((Convert.ToDecimal(PV) / Convert.ToDecimal(10)).ToString()).Split(',')[0];
+                            (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = ((Convert.ToDecimal(PV) / Convert.ToDecimal(10)).ToString()).Split(',', '.')[0];
 
-                            if ((Convert.ToDecimal(PV) / Convert.ToDecimal(10)).ToString().Split(',').Count() > 1)
+                            if ((Convert.ToDecimal(PV) / Convert.ToDecimal(10)).ToString().Split(',', '.').Count() > 1)
                             {
-                                (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText + "." + (Convert.ToDecimal(PV) / Convert.ToDecimal(10)).ToString().Split(',')[1];
+                                (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText + "." + (Convert.ToDecimal(PV) / Convert.ToDecimal(10)).ToString().Split(',', '.')[1];
 
                             }
                             else
@@ -1010,11 +1010,11 @@ namespace draneRio
                                 (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText + ".0";
 
                             }
-                            (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = ((Convert.ToDecimal(SV) / Convert.ToDecimal(10)).ToString()).Split(',')[0];
+                            (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = ((Convert.ToDecimal(SV) / Convert.ToDecimal(10)).ToString()).Split(',', '.')[0];
 
-                            if ((Convert.ToDecimal(SV) / Convert.ToDecimal(10)).ToString().Split(',').Count() > 1)
+                            if ((Convert.ToDecimal(SV) / Convert.ToDecimal(10)).ToString().Split(',', '.').Count() > 1)
                             {
-                                (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText + "." + (Convert.ToDecimal(SV) / Convert.ToDecimal(10)).ToString().Split(',')[1];
+                                (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText + "." + (Convert.ToDecimal(SV) / Convert.ToDecimal(10)).ToString().Split(',', '.')[1];
 
                             }
                             else

@@ -1090,11 +1090,11 @@ namespace draneRio
                         // numbers, and any other value leaves the display unchanged.
                         if (id == 0 || id == 2 || id == 4 || id == 6 || id == 8)
                         {
-                            (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = ((decimal)pvValue / 10).ToString().Split(',')[0];
+                            (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = ((decimal)pvValue / 10).ToString().Split(',', '.')[0];
 
-                            if ((((decimal)pvValue / 10).ToString().Split(',').Count()) > 1)
+                            if ((((decimal)pvValue / 10).ToString().Split(',', '.').Count()) > 1)
                             {
-                                (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText += "." + ((decimal)pvValue / 10).ToString().Split(',')[1];
+                                (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText += "." + ((decimal)pvValue / 10).ToString().Split(',', '.')[1];
                             }
                             else
                             {
@@ -1103,11 +1103,11 @@ namespace draneRio
 
 
 
-                            (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = ((decimal)compensatedValue / 10).ToString().Split(',')[0];
+                            (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = ((decimal)compensatedValue / 10).ToString().Split(',', '.')[0];
 
-                            if ((((decimal)compensatedValue / 10).ToString().Split(',').Count()) > 1)
+                            if ((((decimal)compensatedValue / 10).ToString().Split(',', '.').Count()) > 1)
                             {
-                                (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText += "." + ((decimal)compensatedValue / 10).ToString().Split(',')[1];
+                                (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText += "." + ((decimal)compensatedValue / 10).ToString().Split(',', '.')[1];
                             }
                             else
                             {
