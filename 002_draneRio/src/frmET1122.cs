@@ -181,12 +181,12 @@ namespace draneRio
             #endregion
 
             // El ile değeri eklen comport değerini Registertan eşit olmadığı için kontrol edildi.
-            string tagVal = ConfigurationManager.AppSettings["serialPort"];
+            string tagVal = frmMain.appSetting("serialPort");
             bool matchTagVal = false;
             foreach (var strCom in SerialPort.GetPortNames())
             {
                 // The port named in the serialPort app setting is used only if Windows currently
-                // lists it. A missing setting makes tagVal null and throws here.
+                // lists it. A missing setting throws when it is read.
                 if (tagVal.ToString() == strCom)
                 {
                     matchTagVal = true;

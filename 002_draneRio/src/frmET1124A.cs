@@ -632,7 +632,7 @@ namespace draneRio
             m_mappings = new Dictionary<string, int>();
             // The port name comes from the appSettings key "serialPort". It is accepted only if
             // the system currently lists that port.
-            string selectedPort = ConfigurationManager.AppSettings["serialPort"];
+            string selectedPort = frmMain.appSetting("serialPort");
             bool validPort = false;
             string[] availablePorts = SerialPort.GetPortNames();
             foreach (string port in availablePorts)

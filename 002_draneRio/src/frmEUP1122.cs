@@ -742,15 +742,15 @@ namespace draneRio
 
             m_mappings = new Dictionary<string, int>();
 
-            string selectedPort = ConfigurationManager.AppSettings["serialPort"];
+            string selectedPort = frmMain.appSetting("serialPort");
             bool isSerialPortFound = false;
 
             string[] ports = SerialPort.GetPortNames();
 
             foreach (var item in ports)
             {
-                // selectedPort comes from the "serialPort" app setting. If that key is absent this
-                // throws, because ToString is called on null.
+                // selectedPort comes from the "serialPort" app setting. If that key is absent,
+                // reading it throws.
                 if (selectedPort.ToString() == item)
                 {
                     isSerialPortFound = true;
