@@ -181,11 +181,11 @@ namespace draneRio
             #endregion
 
             // El ile değeri eklen comport değerini Registertan eşit olmadığı için kontrol edildi.
-            string tagVal = ConfigurationManager.AppSettings["serialPort"];
+            string tagVal = frmMain._serialPortforSetGetRegisters;
             bool matchTagVal = false;
             foreach (var strCom in SerialPort.GetPortNames())
             {
-                // The port named in the serialPort app setting is used only if Windows currently
+                // The port chosen in the connection parameters is used only if Windows currently
                 // lists it. A missing setting makes tagVal null and throws here.
                 if (tagVal.ToString() == strCom)
                 {
