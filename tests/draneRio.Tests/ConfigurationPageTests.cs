@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DigitalDisplay;
@@ -18,19 +17,13 @@ namespace draneRio.Tests
     {
         private readonly frmMain _main;
         private readonly string _registers = File.ReadAllText(Environment.GetEnvironmentVariable("DRANERIO_REGISTERS"));
-        private readonly string _port = "/dev/ttyUSB-draneRio-pages-" + Guid.NewGuid().ToString("N");
-
-        [DllImport("libc")]
-        private static extern int symlink(string target, string link);
+        private readonly string _port;
 
         public ConfigurationPageTests()
         {
             frmMain._languageSetting = "eng";
             Support.UseNewDatabase();
-            // The pages open the port only when the system lists the chosen port, and Mono
-            // lists /dev/ttyS*, /dev/ttyUSB* and /dev/ttyACM*: the test's pty gets such a name.
-            Assert.Equal(0, symlink(frmMain._serialPortforSetGetRegisters, _port));
-            frmMain._serialPortforSetGetRegisters = _port;
+            _port = Support.UseListedPort();
             _main = new frmMain();
             _main.Show();
             Support.Pump();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using DigitalDisplay;
@@ -17,16 +16,12 @@ namespace draneRio.Tests
     /// </summary>
     public class MidanoTests : IDisposable
     {
-        [DllImport("libc")] static extern int symlink(string target, string linkPath);
-
         private readonly frmMain _main;
         private readonly string _folder = Path.Combine(Application.StartupPath, "MIDANO");
         private readonly string _list = Path.Combine(Application.StartupPath, "MIDANO", "ECHdevicelist.csv");
         private readonly byte[] _listBytes;
         private readonly string[] _files;
-        // Mono's SerialPort.GetPortNames lists only /dev/ttyS*, /dev/ttyUSB* and /dev/ttyACM*, and the
-        // panel opens its port only when it is listed: a link of that name to the test's port.
-        private readonly string _port = "/dev/ttyUSB-draneRio-" + Guid.NewGuid().ToString("N");
+        private readonly string _port;
 
         public MidanoTests()
         {
@@ -35,8 +30,7 @@ namespace draneRio.Tests
             _listBytes = File.ReadAllBytes(_list);
             _files = Directory.GetFiles(_folder);
             _main = new frmMain();
-            symlink(frmMain._serialPortforSetGetRegisters, _port);
-            frmMain._serialPortforSetGetRegisters = _port;
+            _port = Support.UseListedPort();
         }
 
         public void Dispose()

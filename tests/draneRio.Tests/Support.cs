@@ -4,6 +4,7 @@ using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace draneRio.Tests
@@ -73,6 +74,22 @@ namespace draneRio.Tests
             var lines = File.ReadAllLines(file).Where(l => !l.Split('#')[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Take(3).SequenceEqual(new[] { unit.ToString(), kind, address.ToString() })).ToList();
             lines.Add(unit + " " + kind + " " + address + " " + value);
             File.WriteAllLines(file, lines);
+        }
+
+        [DllImport("libc")]
+        private static extern int symlink(string target, string link);
+
+        /// <summary>
+        /// Windows that open a port only when the system lists it see the test's pty under a
+        /// listed name (Mono lists /dev/ttyS*, /dev/ttyUSB* and /dev/ttyACM*): links one to it,
+        /// makes it the chosen port and returns it for the test to delete.
+        /// </summary>
+        public static string UseListedPort()
+        {
+            string port = "/dev/ttyUSB-draneRio-" + Guid.NewGuid().ToString("N");
+            Xunit.Assert.Equal(0, symlink(frmMain._serialPortforSetGetRegisters, port));
+            frmMain._serialPortforSetGetRegisters = port;
+            return port;
         }
 
         public static T Get<T>(object owner, string name)
