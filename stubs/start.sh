@@ -6,6 +6,9 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 bin="$root/002_draneRio/bin/Debug"
 [ -f "$bin/draneRio.exe" ] && [ -f "$root/stubs/ModbusDevice/bin/Debug/ModbusDevice.exe" ] || dotnet build "$root/draneRio.sln" -nologo -v q
 source "$root/stubs/standins.sh"
+# The report export and the MIDANO report write to the Desktop, which Windows always has and a
+# fresh machine may not: make the folder Mono returns for SpecialFolder.Desktop.
+mkdir -p "${XDG_DESKTOP_DIR:-$HOME/Desktop}"
 cd "$bin"
 # Mono names a process after its executable file, so the program runs under a copy of mono
 # called draneRio: then Program.cs finds an instance already running by that name.
