@@ -175,11 +175,7 @@ namespace draneRio.Tests
             Add(panel, "Counter", "5");
             string log = Path.Combine(_folder, "Counter.csv");
             File.WriteAllText(log, "Time;Counter\n01/02/2026 - 9:30;7;\n");
-            // Mono takes the Desktop from XDG_DESKTOP_DIR, read when asked; HOME is read once at start.
-            string desktop = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "draneRio-desktop-" + Guid.NewGuid().ToString("N"))).FullName;
-            string before = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
-            try
+            Support.WithDesktop(desktop =>
             {
                 var report = Support.Get<Button>(panel, "btnReport");
                 Assert.Equal(new[] { "Please select device." }, Support.AnswerDialogs(report.PerformClick));
@@ -189,12 +185,7 @@ namespace draneRio.Tests
                 string copy = Directory.GetFiles(desktop).Single();
                 Assert.StartsWith("Counter_rpr_", Path.GetFileName(copy));
                 Assert.Equal(Text(log), Text(copy));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", before);
-                Directory.Delete(desktop, true);
-            }
+            });
         }
     }
 }

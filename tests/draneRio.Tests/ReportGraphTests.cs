@@ -77,10 +77,7 @@ namespace draneRio.Tests
             Assert.Equal(new[] { 20.5, 21.5 }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDouble(r.Cells[1].Value)));
             Assert.Equal("Data count : 2", Support.Get<System.Windows.Forms.Label>(report, "lblInfo").Text);
 
-            string desktop = Path.Combine(Path.GetTempPath(), "draneRio-desktop-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(desktop);
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
-            try
+            Support.WithDesktop(desktop =>
             {
                 var captions = Support.AnswerDialogs(() => Support.Get<Button>(report, "btnCsvCreate").PerformClick());
                 Assert.Equal(new[] { "File is created." }, captions);
@@ -88,11 +85,7 @@ namespace draneRio.Tests
                 Assert.Equal(3, lines.Length);
                 Assert.Equal("Read ID;PV;Read Time", lines[0]);
                 Assert.StartsWith("1;20.5;", lines[1].Replace(',', '.'));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
-            }
+            });
             report.Close();
             Assert.False(frmMain._isReportCreateOpened);
         }

@@ -48,6 +48,26 @@ namespace draneRio.Tests
                     field.SetValue(null, null);
         }
 
+        /// <summary>
+        /// Runs body with the Desktop pointed at a new folder, removed afterwards. Mono takes the
+        /// Desktop from XDG_DESKTOP_DIR, read when asked; HOME is read once at start.
+        /// </summary>
+        public static void WithDesktop(Action<string> body)
+        {
+            string desktop = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "draneRio-desktop-" + Guid.NewGuid().ToString("N"))).FullName;
+            string before = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            try
+            {
+                body(desktop);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", before);
+                Directory.Delete(desktop, true);
+            }
+        }
+
         public static void StoreDevice(string label, string group, string product, int address)
         {
             frmMain.db.TblProjectDevice.InsertOnSubmit(new TblProjectDevice { DeviceLabel = label, DeviceAddress = address, ProductGroup = group, ProductName = product, ProductExplanation = "", IsDeviceSelected = true, DesimalPointValue = 1 });
