@@ -28,13 +28,13 @@ namespace DigitalDisplay
         }
 
         /// <summary>
-        /// Shared by all three lamps. It picks the text by control Name, so renaming a lamp breaks
-        /// its hint. Each hint stays for 2000 ms.
+        /// Shared by all three lamps, as is the one tooltip. It picks the text by control Name, so
+        /// renaming a lamp breaks its hint. Each hint stays for 2000 ms.
         /// </summary>
+        private ToolTip sToolTip = new System.Windows.Forms.ToolTip();
         private void pictureBox_MouseHover(object sender, EventArgs e)
         {
             PictureBox thisPictureBox = sender as PictureBox;
-            ToolTip sToolTip = new System.Windows.Forms.ToolTip();
             if (thisPictureBox.Name == "pictureBoxLed1Status")
             {
                sToolTip.Show(pictureBox1Definition,pictureBoxLed1Status,2000);
@@ -59,6 +59,8 @@ namespace DigitalDisplay
             {
                 components.Dispose();
             }
+            if (disposing)
+                sToolTip.Dispose();
             base.Dispose( disposing );
         }
 

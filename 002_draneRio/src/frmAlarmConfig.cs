@@ -27,10 +27,15 @@ namespace draneRio
         {
             this.CloseButtonVisible = false;
             comboBoxProjectDevices.Items.Clear();
-            // These are static events, so each Load adds another handler that references this form
-            // instance.
+            // These are static events: the handlers that reference this form instance are
+            // removed again when it closes.
             frmDeviceAdditionDeletion.reloadProjectDeviceList += frmDeviceAdditionDeletion_reloadProjectDeviceList;
             frmDeviceAdditionDeletion.updateAlarmConfiguration += frmDeviceAdditionDeletion_updateAlarmConfiguration;
+            this.FormClosed += delegate
+            {
+                frmDeviceAdditionDeletion.reloadProjectDeviceList -= frmDeviceAdditionDeletion_reloadProjectDeviceList;
+                frmDeviceAdditionDeletion.updateAlarmConfiguration -= frmDeviceAdditionDeletion_updateAlarmConfiguration;
+            };
             foreach (projectDevice _deviceLabel in frmMain._listProjectDevices)
             {
                 comboBoxProjectDevices.Items.Add(_deviceLabel.deviceLabel);
@@ -66,11 +71,10 @@ namespace draneRio
                     float _tmpLowVal;
                     float _tmpUpVal;
 
-                    // Parsing uses the invariant culture whatever the machine locale, so '.' is
-                    // the decimal mark and ',' is taken as a thousands separator. For example,
-                    // "1,234.5" gives 1234.5 and "12,5" gives 125.
-                    bool _tmpLowValIsCreated = float.TryParse(this.txtLowLimit.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _tmpLowVal);
-                    bool _tmpUpValIsCreated = float.TryParse(this.txtUpLimit.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _tmpUpVal);
+                    // Parsing uses the invariant culture whatever the machine locale, with ',' read
+                    // as the decimal mark as well as '.'. For example, "12,5" and "12.5" give 12.5.
+                    bool _tmpLowValIsCreated = float.TryParse(this.txtLowLimit.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out _tmpLowVal);
+                    bool _tmpUpValIsCreated = float.TryParse(this.txtUpLimit.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out _tmpUpVal);
                     
                     // Add also requires a non-empty definition, while Adjust accepts an empty one.
                     if (_tmpLowValIsCreated && _tmpUpValIsCreated && this.txtAlarmDefinition.Text != "")
@@ -180,8 +184,8 @@ namespace draneRio
                 {
                     float _tmpLowVal;
                     float _tmpUpVal;
-                    bool _tmpLowValIsCreated = float.TryParse(this.txtLowLimit.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _tmpLowVal);
-                    bool _tmpUpValIsCreated = float.TryParse(this.txtUpLimit.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _tmpUpVal);
+                    bool _tmpLowValIsCreated = float.TryParse(this.txtLowLimit.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out _tmpLowVal);
+                    bool _tmpUpValIsCreated = float.TryParse(this.txtUpLimit.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out _tmpUpVal);
                     if (_tmpLowValIsCreated && _tmpUpValIsCreated)
                     {
                         _tmpAlarm._lowLimit = _tmpLowVal;
@@ -384,9 +388,10 @@ namespace draneRio
         private void comboBoxProjectDevices_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.comboBoxProjectDevicesTex = this.comboBoxProjectDevices.SelectedItem.ToString();
-            // Parameters belong to the selected device, so the old list is cleared before the new
-            // device's registers are added.
+            // Parameters belong to the selected device, so the old list, and the parameter cached
+            // from it, are cleared before the new device's registers are added.
             this.comboBoxParameters.Items.Clear();
+            this.comboBoxParametersText = "";
             var _results = from d in frmMain._listProjectDevices
                            where d.deviceLabel == (string)(sender as ComboBox).SelectedItem
                            select d;
@@ -414,6 +419,8 @@ namespace draneRio
         {
             this.comboBoxProjectDevices.Items.Clear();
             this.comboBoxParameters.Items.Clear();
+            this.comboBoxProjectDevicesTex = "";
+            this.comboBoxParametersText = "";
             foreach (projectDevice _deviceLabel in frmMain._listProjectDevices)
             {
                 comboBoxProjectDevices.Items.Add(_deviceLabel.deviceLabel);
@@ -422,8 +429,7 @@ namespace draneRio
 
         /// <summary>
         /// Removes every stored alarm configuration whose device label matches, then submits once.
-        /// Any exception from the query or the submit is swallowed here, so the caller gets no
-        /// failure signal.
+        /// A failing query or submit is reported with the message Delete shows.
         /// </summary>
         private void frmDeviceAdditionDeletion_updateAlarmConfiguration(string deviceLabel)
         {
@@ -441,7 +447,10 @@ namespace draneRio
             }
             catch (Exception)
             {
-
+                if (frmMain._languageSetting != "eng")
+                    MessageBox.Show("Alarm kaydı silinemedi,tekrar deneyiniz.", "Alarm kaydı silinemedi.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    MessageBox.Show("Alarm is not deleted try again.", "Alarm is not deleted.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -385,7 +385,7 @@ namespace draneRio
             {
                 System.Text.RegularExpressions.Regex emailRegex =
                     new System.Text.RegularExpressions.Regex
-                    (@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
+                    (@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
 
                 isMatch= emailRegex.IsMatch(emailAddress);
                 return isMatch;

@@ -82,8 +82,8 @@ namespace draneRio
             imageList1.ImageSize = new System.Drawing.Size(96, 96);
             foreach (string name in iconList)
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(name);
-                imageList1.Images.Add(Path.GetFileNameWithoutExtension(name.ToString()).ToString(), img);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(name))
+                    imageList1.Images.Add(Path.GetFileNameWithoutExtension(name.ToString()).ToString(), new System.Drawing.Bitmap(img));
             }
             this.listView1.SmallImageList = imageList1;
             foreach (var item in frmMain._listProjectDevices)
@@ -159,7 +159,8 @@ namespace draneRio
                     }
                 }
 
-                if (txtDeviceAddress.Text != "")
+                // The address is a one-byte Modbus unit id.
+                if (byte.TryParse(txtDeviceAddress.Text, out byte _address))
                 {
                     controlAddressTextBox = true;
                     this.lblDeviceAddress.ForeColor = System.Drawing.Color.Black;
@@ -185,7 +186,7 @@ namespace draneRio
                         this.lblDeviceAddress.Text = "Cihaz Adresi * :";
                     }
                 }
-                if (txtDeviceLabel.Text != "")
+                if (txtDeviceLabel.Text != "" && txtDeviceLabel.Text != "Sadece Harf, Rakam Kullanınız!")
                 {
                     // Labels are compared exactly against every stored device. Any match blocks
                     // the insert, because each label also names a database table.
@@ -308,13 +309,13 @@ namespace draneRio
                        var product = from d in frmMain.db.TblProjectDevice
                                       where d.DeviceLabel == comboBoxProjectDevices.SelectedItem.ToString()
                                       select d;
-                       // The device's data table is dropped before the row deletion is submitted.
-                       // Keep this call tied to the same label as the row being deleted.
-                       SqlScripts.deleteTable(product.First().DeviceLabel);
                        frmMain.db.TblProjectDevice.DeleteOnSubmit(product.First());
                        try
                        {
                            frmMain.db.SubmitChanges();
+                           // The device's data table is dropped only once the row deletion is
+                           // submitted, so a failed submit keeps both. The label is the row's.
+                           SqlScripts.deleteTable(comboBoxProjectDevices.SelectedItem.ToString());
                            foreach (var item in this.listView1.Items)
                            {
                                if ((item as System.Windows.Forms.ListViewItem).Text == comboBoxProjectDevices.SelectedItem.ToString())

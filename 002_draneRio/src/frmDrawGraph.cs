@@ -90,7 +90,8 @@ namespace draneRio
 
 
             // The event is static. Closing this window when the project device list reloads keeps
-            // the combo box and _selectedDevice from pointing at devices that changed.
+            // the combo box and _selectedDevice from pointing at devices that changed; FormClosed
+            // removes the handler again.
             frmDeviceAdditionDeletion.reloadProjectDeviceList += frmDeviceAdditionDeletion_reloadProjectDeviceList;
         }
 
@@ -103,6 +104,7 @@ namespace draneRio
         {
             // Clears the flag frmMain keeps for this window, so the main form sees it as closed.
             frmMain._isDrawGraphOpened = false;
+            frmDeviceAdditionDeletion.reloadProjectDeviceList -= frmDeviceAdditionDeletion_reloadProjectDeviceList;
         }
 
         /// <summary>
@@ -138,11 +140,11 @@ namespace draneRio
                     // datetime is always last, so it sits at index 2 when SV is present and at
                     // index 1 when it is not.
                     columns += "[datetime]";
-                    // Both picker values are cut to midnight, so the range covers whole days and
-                    // ends at the start of the end day. For example, picking 5 to 7 reads from 5
-                    // 00:00:00 to 7 00:00:00, which leaves out the readings from day 7. Style 120
-                    // lets SQL Server parse the yyyy-M-d HH:mm:ss text.
-                    string where = "WHERE [datetime] between convert(datetime,'" + String.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerFirstDateTime.Value) + "',120) and convert(datetime,'" + String.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerLastDateTime.Value) + "',120)";
+                    // Both picker values are cut to whole days, so the range runs from the start
+                    // of the first day to the end of the last. For example, picking 5 to 7 reads
+                    // from 5 00:00:00 to 7 23:59:59. Style 120 lets SQL Server parse the
+                    // yyyy-M-d HH:mm:ss text.
+                    string where = "WHERE [datetime] between convert(datetime,'" + String.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerFirstDateTime.Value) + "',120) and convert(datetime,'" + String.Format("{0:yyyy-M-d 23:59:59}", dateTimePickerLastDateTime.Value) + "',120)";
                     DataTable t = SqlScripts.readTable(frmMain.connectionString, _selectedDevice.deviceLabel, columns, where);
                     if (t != null)
                     {
@@ -321,12 +323,12 @@ namespace draneRio
                         {
                             if (frmMain._languageSetting != "eng")
                             {
-                                MessageBox.Show("Seçilen tarih ve saat aralığında  ( " + String.Format("{0:d-MM-yyyy 00:00:00}", dateTimePickerFirstDateTime.Value) + " - " + String.Format("{0:d-MM-yyyy 00:00:00}", dateTimePickerLastDateTime.Value) 
+                                MessageBox.Show("Seçilen tarih ve saat aralığında  ( " + String.Format("{0:d-MM-yyyy 00:00:00}", dateTimePickerFirstDateTime.Value) + " - " + String.Format("{0:d-MM-yyyy 23:59:59}", dateTimePickerLastDateTime.Value) 
                                     + " )  veri bulunamadı , seçilen tarih aralığını kontrol ediniz.", "Tarihleri kontrol ediniz.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             else
                             {
-                                MessageBox.Show("Data is not exist between selected date and time  ( " + String.Format("{0:d-MM-yyyy 00:00:00}", dateTimePickerFirstDateTime.Value) + " - " + String.Format("{0:d-MM-yyyy 00:00:00}", dateTimePickerLastDateTime.Value) +
+                                MessageBox.Show("Data is not exist between selected date and time  ( " + String.Format("{0:d-MM-yyyy 00:00:00}", dateTimePickerFirstDateTime.Value) + " - " + String.Format("{0:d-MM-yyyy 23:59:59}", dateTimePickerLastDateTime.Value) +
                                     " ) , please check the dates.", "Check the dates.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             //ekrandan cizilen sileceksin
@@ -825,11 +827,10 @@ namespace draneRio
 
             
             {
-                double[] x_shell = new double[360];   
-                double[] y_shell = new double[360];  
+                double[] x_shell = new double[100];   
+                double[] y_shell = new double[100];  
                 for (int i = 0; i < 100; i++) 
                 { 
-                    // Only the first 100 entries of the 360-long arrays are set in this loop.
                     x_shell[i] = i; 
                     y_shell[i] = Math.Sin(0.6 * x_shell[i]); 
                 }

@@ -30,12 +30,17 @@ namespace draneRio
             if (frmMain._isConnected == true)
             {
                 // Clears the old cards first, so each call leaves exactly one set of cards per
-                // device.
+                // device. They are disposed, with the name font each was given.
+                foreach (DigitalDisplay.myDigitalDisplay _oldCard in flowLayoutPanel.Controls.OfType<DigitalDisplay.myDigitalDisplay>().ToList())
+                {
+                    _oldCard.lblDeviceName.Font.Dispose();
+                    _oldCard.Dispose();
+                }
                 flowLayoutPanel.Controls.Clear();
                 foreach (projectDevice item in frmMain._listProjectDevices)
                 {
                     // New cards are created for every device on every call. dipl2 is created even
-                    // when the device has no second channel and it is never added.
+                    // when the device has no second channel; it is then disposed, never added.
                     dipl1 = new DigitalDisplay.myDigitalDisplay();
                     dipl2 = new DigitalDisplay.myDigitalDisplay();
 
@@ -412,6 +417,8 @@ namespace draneRio
 
                     if (item.PV_1RegisterName != null)
                         flowLayoutPanel.Controls.Add(dipl2);
+                    else
+                        dipl2.Dispose();
                 }
 
             }
@@ -419,6 +426,11 @@ namespace draneRio
             {
                 // Offline build: the same card layout and LED labels, but no digit text is set.
                 // The LEDs keep their starting image because there is no value pass.
+                foreach (DigitalDisplay.myDigitalDisplay _oldCard in flowLayoutPanel.Controls.OfType<DigitalDisplay.myDigitalDisplay>().ToList())
+                {
+                    _oldCard.lblDeviceName.Font.Dispose();
+                    _oldCard.Dispose();
+                }
                 flowLayoutPanel.Controls.Clear();
                 foreach (projectDevice item in frmMain._listProjectDevices)
                 {
@@ -644,6 +656,8 @@ namespace draneRio
 
                     if (item.PV_1RegisterName != null)
                         flowLayoutPanel.Controls.Add(dipl2);
+                    else
+                        dipl2.Dispose();
                 }
             }
         }

@@ -120,10 +120,10 @@ namespace draneRio
 
                     if (selectedDeviceName != "" && comboBoxProjectDevices.SelectedIndex != 0)
                     {
-                        // Both bounds are midnight of the picked dates, written as "yyyy-M-d
-                        // 00:00:00" so SQL Server style 120 can parse them. The time part of each
-                        // picker is dropped.
-                        string tableWhere = @"WHERE [datetime] between convert(datetime,'" + string.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerFirstDateTime.Value) + @"',120) and convert(datetime,'" + string.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerLastDateTime.Value) + @"',120)";
+                        // The bounds are the start of the first picked day and the end of the last,
+                        // written as "yyyy-M-d HH:mm:ss" so SQL Server style 120 can parse them.
+                        // The time part of each picker is dropped.
+                        string tableWhere = @"WHERE [datetime] between convert(datetime,'" + string.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerFirstDateTime.Value) + @"',120) and convert(datetime,'" + string.Format("{0:yyyy-M-d 23:59:59}", dateTimePickerLastDateTime.Value) + @"',120)";
 
 
                         try
@@ -247,7 +247,7 @@ namespace draneRio
 
                     if (selectedDeviceName != "" && comboBoxProjectDevices.SelectedIndex != 0)
                     {
-                        string tableWhere = @"WHERE [datetime] between convert(datetime,'" + string.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerFirstDateTime.Value) + @"',120) and convert(datetime,'" + string.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerLastDateTime.Value) + @"',120)";
+                        string tableWhere = @"WHERE [datetime] between convert(datetime,'" + string.Format("{0:yyyy-M-d 00:00:00}", dateTimePickerFirstDateTime.Value) + @"',120) and convert(datetime,'" + string.Format("{0:yyyy-M-d 23:59:59}", dateTimePickerLastDateTime.Value) + @"',120)";
 
 
                         var dt = SqlScripts.readTable(frmMain.connectionString, selectedDeviceName, records, tableWhere);
@@ -282,12 +282,12 @@ namespace draneRio
 
                             // The file name goes down to the minute, for example Device_rpr_
                             // followed by the timestamp. A second export by the same device in the
-                            // same minute opens the same file in append mode.
+                            // same minute writes the same file anew.
                             string fileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), selectedDeviceName + "_rpr_" + string.Format("{0:yyyyMdHHmm}", DateTime.Now) + ".csv");
 
                             // Text is written as UTF-8, so Turkish characters in headers such as
                             // "Okuma Zamanı" are kept.
-                            using (StreamWriter writer = new StreamWriter(fileName, true, Encoding.UTF8))
+                            using (StreamWriter writer = new StreamWriter(fileName, false, Encoding.UTF8))
                             {
                                 string csvValue = "";
 

@@ -82,7 +82,33 @@ namespace draneRio.Tests
 
             Assert.Equal(System.Drawing.Color.Red, Support.Get<Label>(window, "lblDeviceLabel").ForeColor);
             Assert.Equal("Device Tag * :", Support.Get<Label>(window, "lblDeviceLabel").Text);
+
+            Support.Get<TextBox>(window, "txtDeviceLabel").Text = "Oven";
+            Support.Get<TextBox>(window, "txtDeviceAddress").Text = "70000";
+            Support.AnswerDialogs(() => Support.Get<ToolStripButton>(window, "toolStripBtnAddDevice").PerformClick());
+            Assert.Equal("Device Adr * :", Support.Get<Label>(window, "lblDeviceAddress").Text);
+
+            frmMain._languageSetting = "tr";
+            Support.Get<TextBox>(window, "txtDeviceLabel").Text = "";
+            Support.Get<TextBox>(window, "txtDeviceAddress").Text = "7";
+            Support.Call(window, "txtDeviceLabel_Leave", null, EventArgs.Empty);
+            Support.AnswerDialogs(() => Support.Get<ToolStripButton>(window, "toolStripBtnAddDevice").PerformClick());
+            Assert.Equal("Cihaz Etiketi * :", Support.Get<Label>(window, "lblDeviceLabel").Text);
             Assert.Empty(frmMain.db.TblProjectDevice);
+        }
+
+        [Fact]
+        public void ADeviceWhoseRowFailsToBeRemovedKeepsItsValuesTable()
+        {
+            Support.StoreDevice("Oven", "ET", "ET1122", 7);
+            var window = Panel<frmDeviceAdditionDeletion>();
+            SqlScripts.createTable("Oven");
+            frmMain.db.ExecuteCommand("UPDATE tblProjectDevice SET deviceAddress = 9");
+            Support.Get<ComboBox>(window, "comboBoxProjectDevices").SelectedItem = "Oven";
+
+            Assert.Equal(new[] { "Row not found or changed." }, Support.AnswerDialogs(() => Support.Get<ToolStripButton>(window, "toolStripBtnRemoveDevice").PerformClick()));
+
+            Assert.NotNull(SqlScripts.readTable(frmMain.connectionString, "Oven", "[PV]", ""));
         }
 
         [Fact]
@@ -99,6 +125,9 @@ namespace draneRio.Tests
             Assert.Equal("Channel 1 Output 2", cards[1].pictureBox2Definition);
             Assert.Equal("Channel 2 Output 3", cards[2].pictureBox3Definition);
             Assert.Equal("", cards[0].digitalDisplayControlProcessValue.DigitText ?? "");
+
+            Support.Call(Panel<frmProjectAlarmPanel>(), "fillAlarmPanel");
+            Assert.All(cards, c => Assert.True(c.IsDisposed));
         }
 
         [Fact]
@@ -117,6 +146,9 @@ namespace draneRio.Tests
                 Assert.Equal("operator@plant.example", saved["Mail_1"]);
                 Assert.Equal("", saved["Mail_2"]);
                 Assert.Equal("", Support.Get<TextBox>(window, "txtMailAddress2").Text);
+                var check = new System.Threading.Thread(() => frmConnectionParameter.isEmail(new string('a', 40))) { IsBackground = true };
+                check.Start();
+                Assert.True(check.Join(5000));
             }
             finally
             {
@@ -159,12 +191,12 @@ namespace draneRio.Tests
 
                 Support.Get<ComboBox>(window, "comboBoxProjectDevices").SelectedItem = "Oven";
                 Support.AnswerDialogs(() => Support.Get<ComboBox>(window, "comboBoxParameters").SelectedItem = "PV");
-                Support.Get<TextBox>(window, "txtLowLimit").Text = "10";
+                Support.Get<TextBox>(window, "txtLowLimit").Text = "10,5";
                 Support.Get<TextBox>(window, "txtUpLimit").Text = "90.5";
                 Support.Get<TextBox>(window, "txtAlarmDefinition").Text = "too hot";
                 Support.AnswerDialogs(() => Support.Get<Button>(window, "btnAlarmAdd").PerformClick());
 
-                Assert.Equal(new object[] { "Oven", "PV", 10f, 90.5f, "too hot" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                Assert.Equal(new object[] { "Oven", "PV", 10.5f, 90.5f, "too hot" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             }
             finally
             {
@@ -187,6 +219,30 @@ namespace draneRio.Tests
 
             Assert.Equal(new[] { "Please fill in all fields." }, captions);
             Assert.Empty(Alarm.getAlarmConfigListFromDatabase());
+        }
+
+        [Fact]
+        public void AlarmButtonsAfterAnotherDeviceIsChosenAskForItsParameter()
+        {
+            Support.StoreDevice("Oven", "ET", "ET1122", 1);
+            Support.StoreDevice("Press", "ET", "ET1122", 2);
+            Alarm.saveAlarmConfigToDatabase(new Alarm { _deviceLabel = "Press", _parameterName = "PV", _lowLimit = 0, _upLimit = 50, _definition = "kept" });
+            var window = Panel<frmAlarmConfig>();
+            Support.Get<ComboBox>(window, "comboBoxProjectDevices").SelectedItem = "Oven";
+            Support.AnswerDialogs(() => Support.Get<ComboBox>(window, "comboBoxParameters").SelectedItem = "PV");
+            Support.Get<TextBox>(window, "txtLowLimit").Text = "10";
+            Support.Get<TextBox>(window, "txtUpLimit").Text = "90";
+            Support.Get<TextBox>(window, "txtAlarmDefinition").Text = "too hot";
+            Support.Get<ComboBox>(window, "comboBoxProjectDevices").SelectedItem = "Press";
+
+            var captions = Support.AnswerDialogs(() =>
+            {
+                Support.Get<Button>(window, "btnAlarmAdd").PerformClick();
+                Support.Get<Button>(window, "btnAlarmDelete").PerformClick();
+            });
+
+            Assert.Equal(new[] { "Please select device and parameter informations." }, captions.Distinct());
+            Assert.Equal(new[] { "kept" }, Alarm.getAlarmConfigListFromDatabase().Select(a => a._definition));
         }
     }
 }

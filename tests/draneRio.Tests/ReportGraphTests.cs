@@ -69,7 +69,7 @@ namespace draneRio.Tests
             Support.Get<ComboBox>(report, "comboBoxProjectDevices").SelectedItem = "Oven";
             Support.Get<CheckedListBox>(report, "checkedBoxRegisterList").SetItemChecked(0, true);
             Support.Get<DateTimePicker>(report, "dateTimePickerFirstDateTime").Value = new DateTime(2026, 12, 10);
-            Support.Get<DateTimePicker>(report, "dateTimePickerLastDateTime").Value = new DateTime(2026, 12, 12);
+            Support.Get<DateTimePicker>(report, "dateTimePickerLastDateTime").Value = new DateTime(2026, 12, 11);
             Support.Get<Button>(report, "btnShowDeviceData").PerformClick();
 
             var grid = Support.Get<DataGridView>(report, "dataGridViewReceivedDataList");
@@ -111,7 +111,7 @@ namespace draneRio.Tests
             Support.Get<ComboBox>(graph, "comboBoxDeviceList").SelectedItem = "Oven";
             Support.AnswerDialogs(() =>
             {
-                Support.Get<DateTimePicker>(graph, "dateTimePickerLastDateTime").Value = new DateTime(2026, 12, 14);
+                Support.Get<DateTimePicker>(graph, "dateTimePickerLastDateTime").Value = new DateTime(2026, 12, 13);
                 Support.Get<DateTimePicker>(graph, "dateTimePickerFirstDateTime").Value = new DateTime(2026, 12, 10);
             });
 

@@ -75,11 +75,11 @@ namespace draneRio.Classes
         /// </summary>
         public bool sendMail()
         {
+            MailMessage messageForSend = new MailMessage();
+
+            SmtpClient smtpClient = new SmtpClient("mail.alerts.example");
             try
             {
-                MailMessage messageForSend = new MailMessage();
-
-                SmtpClient smtpClient = new SmtpClient("mail.alerts.example");
                 messageForSend.From = new MailAddress("alarm@alerts.example");
 
                 // Null or empty recipient slots are skipped. If all five are empty, To stays empty
@@ -112,7 +112,7 @@ namespace draneRio.Classes
                 // With EnableSsl on port 587, SmtpClient upgrades the connection with STARTTLS
                 // before it signs in.
                 smtpClient.Port = 587;
-                smtpClient.Credentials = new NetworkCredential("alarm@alerts.example", "<SMTP_PASSWORD>");
+                smtpClient.Credentials = new NetworkCredential("alarm@alerts.example", frmMain.appSetting("mailPassword"));
 
                 smtpClient.EnableSsl = true;
 
@@ -123,6 +123,11 @@ namespace draneRio.Classes
             {
                    // The exception details are discarded.
                    return false;
+            }
+            finally
+            {
+                messageForSend.Dispose();
+                smtpClient.Dispose();
             }
         }
     }

@@ -500,6 +500,11 @@ namespace draneRio.Classes
             {
                 return false;
             }
+            finally
+            {
+                if (con != null)
+                    con.Close();
+            }
         }
         #endregion
 
