@@ -29,6 +29,8 @@ namespace draneRio
             myDisplay = new MIDANOBigDisplay();
 
             this.Controls.Add(myDisplay);
+            // SizeChanged has already fired before the display existed: lay it out once now.
+            frmMIDANODevice_SizeChanged(this, EventArgs.Empty);
 
             myDisplay.lblDevice.Text = _deviceLabel;
             this.Text = _deviceLabel;

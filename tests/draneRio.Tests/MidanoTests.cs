@@ -154,6 +154,7 @@ namespace draneRio.Tests
             Support.Call(card, "OnDoubleClick", EventArgs.Empty);
             Support.Call(card, "OnDoubleClick", EventArgs.Empty);
             var big = Application.OpenForms.OfType<frmMIDANODevice>().Single();
+            Assert.Equal(big.ClientSize, big.myDisplay.Size);
             PumpUntil(() => big.myDisplay.digitalDisplayControlI8.DigitText == "100000");
             Assert.Equal(new[] { "Counter", "123456", "999999", "ABCDEF" }, new[] { big.Text, big.myDisplay.digitalDisplayControlI0.DigitText, big.myDisplay.digitalDisplayControlI4.DigitText, big.myDisplay.digitalDisplayControlI10.DigitText });
 
