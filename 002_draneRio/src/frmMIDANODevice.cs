@@ -47,11 +47,13 @@ namespace draneRio
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // The query runs again on every First() call. First() throws if no device in the
-            // panel's list has this label, so the label must stay present while the timer runs.
+            // The query runs again on every First() call. A device deleted in the panel while this
+            // window is open leaves the list empty: the window then keeps its last values.
             IEnumerable<frmMIDANOPanel.MIDANODevice> allDevices = from d in frmMIDANOPanel._deviceList
                                                             where d._deviceLabel == _deviceLabel
                                                             select d;
+            if (!allDevices.Any())
+                return;
 
             myDisplay.digitalDisplayControlI0.DigitText = allDevices.First().I0.ToString();
             myDisplay.digitalDisplayControlI4.DigitText = allDevices.First().I4.ToString();

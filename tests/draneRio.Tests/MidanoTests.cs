@@ -167,6 +167,11 @@ namespace draneRio.Tests
 
             Support.Get<Button>(panel, "btnDisconnect").PerformClick();
             Assert.Equal("0", card.digitalDisplayControlI0.DigitText);
+
+            // Deleting the device leaves its big display open with its last values.
+            Support.Get<ComboBox>(panel, "cmbDeviceList").SelectedItem = "Counter";
+            Assert.Empty(Support.AnswerDialogs(() => { Support.Get<Button>(panel, "btnSil").PerformClick(); Support.Pump(500); }));
+            Assert.Equal("123456", big.myDisplay.digitalDisplayControlI0.DigitText);
         }
 
         [Fact]
