@@ -233,9 +233,12 @@ namespace draneRio
         private void btnEkle_Click(object sender, EventArgs e)
         {
             Boolean chkEklenecek = true;
+            byte address = 0;
             try
             {
-                if (txtDevice.Text == "" || txtModbusAddr.Text == "")
+                // The name is a field of the ';'-separated list and the name of its log file; the
+                // address is the Modbus slave id, one byte (a paste can bring any text).
+                if (txtDevice.Text == "" || txtDevice.Text.IndexOfAny(Path.GetInvalidFileNameChars().Concat(";\\").ToArray()) >= 0 || !byte.TryParse(txtModbusAddr.Text, out address))
                 {
                     chkEklenecek = false;
                 }
@@ -245,7 +248,7 @@ namespace draneRio
                     {
                         // A new entry is rejected if either its label or its address matches an
                         // existing device, so both stay unique within the list.
-                        if (cihaz._deviceLabel == txtDevice.Text || cihaz._modbusAddress == (ushort)Convert.ToInt16(txtModbusAddr.Text))
+                        if (cihaz._deviceLabel == txtDevice.Text || cihaz._modbusAddress == address)
                         {
                             chkEklenecek = false;
                         }
@@ -256,7 +259,7 @@ namespace draneRio
                 {
                     using (System.IO.StreamWriter file = new System.IO.StreamWriter(logPath, true, Encoding.UTF8))
                     {
-                        file.Write(txtDevice.Text + ";" + txtModbusAddr.Text + "\n");
+                        file.Write(txtDevice.Text + ";" + address + "\n");
                     }
                     getDeviceList();
                 }
@@ -337,7 +340,7 @@ namespace draneRio
                 try
                 {
                     // Reads 16 input registers starting at 0, which fill the eight 32-bit fields.
-                    // The address is cast to byte, so stored values above 255 wrap around.
+                    // btnEkle stores only addresses that fit in a byte.
                     ushort[] valuesPerLastSecond = _modBusMasterSerial.ReadInputRegisters((byte)_deviceList[i]._modbusAddress, (ushort)0, 16);
                     // Each 32-bit value is two consecutive 16-bit input registers, low word first.
                     // For example, registers 0x0001 and 0x0002 give 0x00020001 = 131073. A high

@@ -94,12 +94,16 @@ namespace draneRio.Tests
         }
 
         [Fact]
-        public void AnEmptyNameAddsNothing()
+        public void AnEmptyOrBadNameOrAddressAddsNothing()
         {
             var panel = OpenPanel();
-            Assert.Equal(new[] { "Please check device name and modbus Address , use different device name and modbus address." }, Add(panel, "", "5"));
+            // Mono's TextBox takes a paste past its MaxLength of 3 and the digit filter.
+            foreach (var entry in new[] { new[] { "", "5" }, new[] { "Counter", "40000" }, new[] { "A;B", "5" }, new[] { "Line 1/2", "5" } })
+                Assert.Equal(new[] { "Please check device name and modbus Address , use different device name and modbus address." }, Add(panel, entry[0], entry[1]));
             Assert.Equal(_listBytes, File.ReadAllBytes(_list));
             Assert.Empty(Cards(panel));
+            panel.Close();
+            Assert.Empty(Cards(OpenPanel()));
         }
 
         [Fact]
@@ -115,7 +119,7 @@ namespace draneRio.Tests
         public void DeletingRemovesItsLine()
         {
             var panel = OpenPanel();
-            Add(panel, "Counter", "5");
+            Add(panel, "Counter", "05");
             Add(panel, "Other", "6");
             string withBoth = Text(_list);
 
