@@ -146,6 +146,15 @@ namespace draneRio
                 }
                 catch (Exception)
                 {
+                    // The port is listed but cannot be opened (in use, access denied).
+                    if (frmMain._languageSetting == "eng")
+                    {
+                        MessageBox.Show("Please check serial port and connection configuration.", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        MessageBox.Show("Lütfen seri port ve bağlantı ayarlarını kontrol ediniz.", " ", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    }
                 }
             }
             // show a warning message if serial port didn't exist.
