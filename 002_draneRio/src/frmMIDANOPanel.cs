@@ -510,14 +510,13 @@ namespace draneRio
                 if (cmbDeviceList.SelectedItem != null)
                 {
                     string path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                    // The file name uses the local time with month and day not zero-padded.
-                    // File.Copy throws if that name already exists, and the catch then swallows
-                    // the error silently.
+                    // The file name uses the local time with month and day not zero-padded. A
+                    // second report within the same minute replaces the first.
                     string destinationPath = Path.Combine(path, (cmbDeviceList.SelectedItem) + "_rpr_" + string.Format("{0:yyyyMdHHmm}", DateTime.Now) + ".csv");
                     
                     if (File.Exists(Application.StartupPath + "\\MIDANO\\" + cmbDeviceList.SelectedItem + ".csv"))
                     {
-                        File.Copy(Application.StartupPath + "\\MIDANO\\" + cmbDeviceList.SelectedItem + ".csv", destinationPath);
+                        File.Copy(Application.StartupPath + "\\MIDANO\\" + cmbDeviceList.SelectedItem + ".csv", destinationPath, true);
                         if (frmMain._languageSetting == "eng")
                         {
                             MessageBox.Show("Report is created to desktop.", " ", MessageBoxButtons.OK, MessageBoxIcon.Information);
