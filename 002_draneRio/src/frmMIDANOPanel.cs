@@ -146,6 +146,15 @@ namespace draneRio
                 }
                 catch (Exception)
                 {
+                    // The port is listed but cannot be opened (in use, access denied).
+                    if (frmMain._languageSetting == "eng")
+                    {
+                        MessageBox.Show("Please check serial port and connection configuration.", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        MessageBox.Show("Lütfen seri port ve bağlantı ayarlarını kontrol ediniz.", " ", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    }
                 }
             }
             // show a warning message if serial port didn't exist.
@@ -233,9 +242,12 @@ namespace draneRio
         private void btnEkle_Click(object sender, EventArgs e)
         {
             Boolean chkEklenecek = true;
+            byte address = 0;
             try
             {
-                if (txtDevice.Text == "" || txtModbusAddr.Text == "")
+                // The name is a field of the ';'-separated list and the name of its log file; the
+                // address is the Modbus slave id, one byte (a paste can bring any text).
+                if (txtDevice.Text == "" || txtDevice.Text.IndexOfAny(Path.GetInvalidFileNameChars().Concat(";\\").ToArray()) >= 0 || !byte.TryParse(txtModbusAddr.Text, out address))
                 {
                     chkEklenecek = false;
                 }
@@ -245,7 +257,7 @@ namespace draneRio
                     {
                         // A new entry is rejected if either its label or its address matches an
                         // existing device, so both stay unique within the list.
-                        if (cihaz._deviceLabel == txtDevice.Text || cihaz._modbusAddress == (ushort)Convert.ToInt16(txtModbusAddr.Text))
+                        if (cihaz._deviceLabel == txtDevice.Text || cihaz._modbusAddress == address)
                         {
                             chkEklenecek = false;
                         }
@@ -256,7 +268,7 @@ namespace draneRio
                 {
                     using (System.IO.StreamWriter file = new System.IO.StreamWriter(logPath, true, Encoding.UTF8))
                     {
-                        file.Write(txtDevice.Text + ";" + txtModbusAddr.Text + "\n");
+                        file.Write(txtDevice.Text + ";" + address + "\n");
                     }
                     getDeviceList();
                 }
@@ -337,7 +349,7 @@ namespace draneRio
                 try
                 {
                     // Reads 16 input registers starting at 0, which fill the eight 32-bit fields.
-                    // The address is cast to byte, so stored values above 255 wrap around.
+                    // btnEkle stores only addresses that fit in a byte.
                     ushort[] valuesPerLastSecond = _modBusMasterSerial.ReadInputRegisters((byte)_deviceList[i]._modbusAddress, (ushort)0, 16);
                     // Each 32-bit value is two consecutive 16-bit input registers, low word first.
                     // For example, registers 0x0001 and 0x0002 give 0x00020001 = 131073. A high
@@ -498,14 +510,13 @@ namespace draneRio
                 if (cmbDeviceList.SelectedItem != null)
                 {
                     string path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                    // The file name uses the local time with month and day not zero-padded.
-                    // File.Copy throws if that name already exists, and the catch then swallows
-                    // the error silently.
+                    // The file name uses the local time with month and day not zero-padded. A
+                    // second report within the same minute replaces the first.
                     string destinationPath = Path.Combine(path, (cmbDeviceList.SelectedItem) + "_rpr_" + string.Format("{0:yyyyMdHHmm}", DateTime.Now) + ".csv");
                     
                     if (File.Exists(Application.StartupPath + "\\MIDANO\\" + cmbDeviceList.SelectedItem + ".csv"))
                     {
-                        File.Copy(Application.StartupPath + "\\MIDANO\\" + cmbDeviceList.SelectedItem + ".csv", destinationPath);
+                        File.Copy(Application.StartupPath + "\\MIDANO\\" + cmbDeviceList.SelectedItem + ".csv", destinationPath, true);
                         if (frmMain._languageSetting == "eng")
                         {
                             MessageBox.Show("Report is created to desktop.", " ", MessageBoxButtons.OK, MessageBoxIcon.Information);

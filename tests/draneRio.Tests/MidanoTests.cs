@@ -94,12 +94,16 @@ namespace draneRio.Tests
         }
 
         [Fact]
-        public void AnEmptyNameAddsNothing()
+        public void AnEmptyOrBadNameOrAddressAddsNothing()
         {
             var panel = OpenPanel();
-            Assert.Equal(new[] { "Please check device name and modbus Address , use different device name and modbus address." }, Add(panel, "", "5"));
+            // Mono's TextBox takes a paste past its MaxLength of 3 and the digit filter.
+            foreach (var entry in new[] { new[] { "", "5" }, new[] { "Counter", "40000" }, new[] { "A;B", "5" }, new[] { "Line 1/2", "5" } })
+                Assert.Equal(new[] { "Please check device name and modbus Address , use different device name and modbus address." }, Add(panel, entry[0], entry[1]));
             Assert.Equal(_listBytes, File.ReadAllBytes(_list));
             Assert.Empty(Cards(panel));
+            panel.Close();
+            Assert.Empty(Cards(OpenPanel()));
         }
 
         [Fact]
@@ -115,7 +119,7 @@ namespace draneRio.Tests
         public void DeletingRemovesItsLine()
         {
             var panel = OpenPanel();
-            Add(panel, "Counter", "5");
+            Add(panel, "Counter", "05");
             Add(panel, "Other", "6");
             string withBoth = Text(_list);
 
@@ -154,6 +158,7 @@ namespace draneRio.Tests
             Support.Call(card, "OnDoubleClick", EventArgs.Empty);
             Support.Call(card, "OnDoubleClick", EventArgs.Empty);
             var big = Application.OpenForms.OfType<frmMIDANODevice>().Single();
+            Assert.Equal(big.ClientSize, big.myDisplay.Size);
             PumpUntil(() => big.myDisplay.digitalDisplayControlI8.DigitText == "100000");
             Assert.Equal(new[] { "Counter", "123456", "999999", "ABCDEF" }, new[] { big.Text, big.myDisplay.digitalDisplayControlI0.DigitText, big.myDisplay.digitalDisplayControlI4.DigitText, big.myDisplay.digitalDisplayControlI10.DigitText });
 
@@ -166,6 +171,11 @@ namespace draneRio.Tests
 
             Support.Get<Button>(panel, "btnDisconnect").PerformClick();
             Assert.Equal("0", card.digitalDisplayControlI0.DigitText);
+
+            // Deleting the device leaves its big display open with its last values.
+            Support.Get<ComboBox>(panel, "cmbDeviceList").SelectedItem = "Counter";
+            Assert.Empty(Support.AnswerDialogs(() => { Support.Get<Button>(panel, "btnSil").PerformClick(); Support.Pump(500); }));
+            Assert.Equal("123456", big.myDisplay.digitalDisplayControlI0.DigitText);
         }
 
         [Fact]
