@@ -205,9 +205,26 @@ namespace draneRio
                 }
 
                 //open the serial port
-                while (!_serialPort.IsOpen)
+                try
                 {
-                    _serialPort.Open();
+                    while (!_serialPort.IsOpen)
+                    {
+                        _serialPort.Open();
+                    }
+                }
+                catch (Exception)
+                {
+                    // A listed port that cannot be opened (held by another program) is reported
+                    // as an unusable port.
+                    if (frmMain._languageSetting == "eng")
+                    {
+                        toolStripLabelConnectionStatus.Text = "Please check serial port and connection configuration.";
+                    }
+                    else
+                    {
+                        toolStripLabelConnectionStatus.Text = "Lütfen seri port ve bağlantı ayarlarını kontrol ediniz.";
+                    }
+                    return;
                 }
                 #endregion
                 #region DG tüm kontrollerin silinmesi
@@ -313,7 +330,7 @@ namespace draneRio
 
                         if (_slaveCount > 4)
                         {
-                            this.flowLayoutPanel1.Height = 252;
+                            this.flowLayoutPanel1.Invoke((MethodInvoker)delegate { this.flowLayoutPanel1.Height = 252; });
                         }
                         #endregion
 
@@ -399,13 +416,11 @@ namespace draneRio
                     {
                         if (frmMain._languageSetting == "eng")
                         {
-                            // This branch sets the label directly from the worker thread instead
-                            // of using Invoke.
-                            this.toolStripLabelConnectionStatus.Text = "ET1122 is not connected.";
+                            this.toolStrip1.Invoke((MethodInvoker)delegate { this.toolStripLabelConnectionStatus.Text = "ET1122 is not connected."; });
                         }
                         else
                         {
-                            this.toolStripLabelConnectionStatus.Text = "ET1122 ile bağlantı kurulamadı.";
+                            this.toolStrip1.Invoke((MethodInvoker)delegate { this.toolStripLabelConnectionStatus.Text = "ET1122 ile bağlantı kurulamadı."; });
                         }
                     }
                 }
@@ -432,6 +447,7 @@ namespace draneRio
                     StreamReader sr = null;
                     sr = new StreamReader(Application.StartupPath + "\\xmlDeviceList\\ET\\ET1120.json");
                     string json = sr.ReadToEnd();
+                    sr.Close();
                     var object1 = (Hashtable)JSON.JsonDecode(json);
                     var registers = (ArrayList)object1["Registers"];
                     var registersEnumerator = registers.GetEnumerator();
@@ -656,11 +672,11 @@ namespace draneRio
                 }
             }
 
+            // The bar restarts for this loop and advances one step a row.
+            this.toolStrip1.Invoke((MethodInvoker)delegate { this.toolStripProgressBarLoad.Value = 0; this.toolStripProgressBarLoad.Maximum = this.dataGridView1.Rows.Count; });
             foreach (DataGridViewRow item in dataGridView1.Rows)
             {
-                // Value is reset to 0 and then set to 1 on every row, so the bar never advances
-                // past 1 in this loop.
-                this.toolStrip1.Invoke((MethodInvoker)delegate { this.toolStripProgressBarLoad.Value = 0; this.toolStripProgressBarLoad.Value += 1; });
+                this.toolStrip1.Invoke((MethodInvoker)delegate { this.toolStripProgressBarLoad.Value += 1; });
                 // Holding Register Range : 0 -- 52
                 if (item.Index < 52)
                 {
@@ -866,7 +882,9 @@ namespace draneRio
                 case 1:
                     #region Holding
 
-                    if (dataGridView1.Rows[rowIndex].Cells[columndIndex].Value != null)
+                    // Text that is not a 16-bit number gets the invalid-value message below.
+                    short num = 0;
+                    if (dataGridView1.Rows[rowIndex].Cells[columndIndex].Value != null && (dataGridView1.Rows[rowIndex].Cells[columndIndex] is DataGridViewComboBoxCell || short.TryParse(dataGridView1.Rows[rowIndex].Cells[columndIndex].Value.ToString(), out num)))
                     {
                         // ilk data combobox datası mı ?
                         ushort data = 0;
@@ -913,13 +931,10 @@ namespace draneRio
                                 // through the decoding in readRegisters.
                                 try
                                 {
-                                    short num = Convert.ToInt16(dataGridView1.Rows[rowIndex].Cells[columndIndex].Value.ToString());
                                     var item1 = (num / 1000);
                                     var item2 = (num - item1 * 1000) / 100;
                                     var item3 = (num - item1 * 1000 - item2 * 100) / 10;
                                     var item4 = (num - item1 * 1000 - item2 * 100 - item3 * 10);
-                                    // If parsing fails, the exception is swallowed, data stays 0,
-                                    // and 0 is still written to the register below.
                                     data = (ushort)(item1 << 12 | item2 << 8 | item3 << 4 | item4);
 
                                 }
@@ -931,7 +946,7 @@ namespace draneRio
                             {
                                 // Negative values are parsed as a signed short and then
                                 // reinterpreted as ushort, so -5 is sent as 0xFFFB.
-                                data = (ushort)Convert.ToInt16(dataGridView1.Rows[rowIndex].Cells[columndIndex].Value.ToString());
+                                data = (ushort)num;
                             }
                         }
 
@@ -1243,7 +1258,21 @@ namespace draneRio
 
         private void btnRead_Click(object sender, EventArgs e)
         {
-            readRegisters();
+            try
+            {
+                readRegisters();
+            }
+            catch (Exception)
+            {
+                if (frmMain._languageSetting == "eng")
+                {
+                    MessageBox.Show("Modbus reading process is interrupted.", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else
+                {
+                    MessageBox.Show("Modbus okuma işlemi yarıda kesildi.", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
         }
 
         #endregion
