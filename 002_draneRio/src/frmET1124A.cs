@@ -144,12 +144,12 @@ namespace draneRio
                     {
                         if (frmMain._languageSetting == "eng")
                         {
-                            toolStripLabelConnectionStatus.Text = "ET1124A is not connected.";
+                            toolStrip1.Invoke(new MethodInvoker(() => { toolStripLabelConnectionStatus.Text = "ET1124A is not connected."; }));
                             
                         }
                         else
                         {
-                            toolStripLabelConnectionStatus.Text = "ET1124A ile bağlantı kurulamadı.";
+                            toolStrip1.Invoke(new MethodInvoker(() => { toolStripLabelConnectionStatus.Text = "ET1124A ile bağlantı kurulamadı."; }));
                         }
                     }
                 }
@@ -188,7 +188,9 @@ namespace draneRio
                     // the file is missing, the outer catch shows the interrupted-read message and
                     // the form closes.
                     fetchStream = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\xmlDeviceList\\ET\\ET1124A.json");
-                    Hashtable json = (Hashtable)Procurios.Public.JSON.JsonDecode(fetchStream.ReadToEnd());
+                    string jsonText = fetchStream.ReadToEnd();
+                    fetchStream.Close();
+                    Hashtable json = (Hashtable)Procurios.Public.JSON.JsonDecode(jsonText);
                     ArrayList registers = (ArrayList)json["Registers"];
                     IEnumerator rgEnum = registers.GetEnumerator();
                     int loopIndex = 0;
@@ -433,6 +435,8 @@ namespace draneRio
 
 
 
+                // The bar restarts for this loop and advances one step a row.
+                toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value = 0; toolStripProgressBarLoad.Maximum = dataGridView1.Rows.Count; }));
                 foreach (var item in dataGridView1.Rows)
                 {
                     MethodInvoker mi1 = null;
@@ -441,7 +445,7 @@ namespace draneRio
                     MethodInvoker mi4 = null;
                     var rowItem = item as DataGridViewRow;
 
-                    toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value = 0; toolStripProgressBarLoad.Value += 1; }));
+                    toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value += 1; }));
 
                     // These index ranges assume the JSON lists, in this order, 23 holding rows,
                     // then 10 coil rows, then 5 input rows, then 3 discrete rows. They must match
@@ -653,9 +657,24 @@ namespace draneRio
                     // with a timeout value of 50.
                     _serialPort = frmMain.configureSerialPort(_serialPort, 50);
                 }
-                // Open is retried until it succeeds. An exception from Open leaves this loop and
-                // the Load handler.
-                while (!_serialPort.IsOpen) { _serialPort.Open(); }
+                // Open is retried until it succeeds. A listed port that cannot be opened (held by
+                // another program) is reported as an unusable port.
+                try
+                {
+                    while (!_serialPort.IsOpen) { _serialPort.Open(); }
+                }
+                catch (Exception)
+                {
+                    if (frmMain._languageSetting == "eng")
+                    {
+                        this.toolStripLabelConnectionStatus.Text = "Please check serial port and connection configuration.";
+                    }
+                    else
+                    {
+                        this.toolStripLabelConnectionStatus.Text = "Lütfen seri port ve bağlantı ayarlarını kontrol ediniz.";
+                    }
+                    return;
+                }
                 bool isClearedParent = false;
                 // Repeats the pass until no myDigitalDisplay remains. This clears displays left
                 // from an earlier load before new ones are added.
@@ -748,7 +767,21 @@ namespace draneRio
 
         private void btnRead1124A_Click_1(object sender, EventArgs e)
         {
-            readRegisters();
+            try
+            {
+                readRegisters();
+            }
+            catch (Exception)
+            {
+                if (frmMain._languageSetting == "eng")
+                {
+                    MessageBox.Show("Modbus reading process is interrupted.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("Modbus okuma işlemi yarıda kesildi.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
         }
 
         private void dataGridView1_CellEndEdit_1(object sender, DataGridViewCellEventArgs e)
@@ -781,7 +814,9 @@ namespace draneRio
             switch (type)
             {
                 case 1:
-                    if (dataGridView1.Rows[row].Cells[col].Value != null)
+                    // Text that is not a 16-bit number gets the invalid-value message below.
+                    short value = 0;
+                    if (dataGridView1.Rows[row].Cells[col].Value != null && (dataGridView1.Rows[row].Cells[col] is DataGridViewComboBoxCell || short.TryParse(dataGridView1.Rows[row].Cells[col].Value.ToString(), out value)))
                     {
                         ushort data = 0;
                         if (dataGridView1.Rows[row].Cells[col] is DataGridViewComboBoxCell)
@@ -801,9 +836,8 @@ namespace draneRio
                         else
                         {
                             // Text is parsed as a signed 16-bit value and then reinterpreted as
-                            // unsigned. For example, -1 is sent as 65535. Text outside
-                            // -32768..32767, or non-numeric text, throws outside the try block.
-                            data = (ushort)Convert.ToInt16(dataGridView1.Rows[row].Cells[col].Value.ToString());
+                            // unsigned. For example, -1 is sent as 65535.
+                            data = (ushort)value;
                         }
                         
                         try
