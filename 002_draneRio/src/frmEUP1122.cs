@@ -138,6 +138,7 @@ namespace draneRio
                             toolStripProgressBarLoad.Value = 2;
                         }));
 
+                        _isEUP1122Ready = false;
                         for (int i = 1; i < 256; i++)
                         {
                             toolStrip1.Invoke(new MethodInvoker(delegate
@@ -221,17 +222,26 @@ namespace draneRio
                         }
                         else
                         {
-                            // This branch sets the label directly from the background thread,
-                            // unlike the Invoke calls used elsewhere.
                             if (frmMain._languageSetting == "eng")
                             {
-                                toolStripLabelConnectionStatus.Text = "EUP1122 is not connected.";
+                                toolStrip1.Invoke(new MethodInvoker(delegate { toolStripLabelConnectionStatus.Text = "EUP1122 is not connected."; }));
                             }
                             else
                             {
-                                toolStripLabelConnectionStatus.Text = "EUP1122 ile bağlantı kurulamadı.";
+                                toolStrip1.Invoke(new MethodInvoker(delegate { toolStripLabelConnectionStatus.Text = "EUP1122 ile bağlantı kurulamadı."; }));
                             }
 
+                        }
+                    }
+                    else
+                    {
+                        if (frmMain._languageSetting == "eng")
+                        {
+                            toolStrip1.Invoke(new MethodInvoker(delegate { toolStripLabelConnectionStatus.Text = "EUP1122 is not connected."; }));
+                        }
+                        else
+                        {
+                            toolStrip1.Invoke(new MethodInvoker(delegate { toolStripLabelConnectionStatus.Text = "EUP1122 ile bağlantı kurulamadı."; }));
                         }
                     }
 
@@ -283,7 +293,9 @@ namespace draneRio
                         // The file must have a "Registers" array. Its entries are turned into grid
                         // rows in file order, and that order decides how readRegisters maps values
                         // onto them.
-                        Hashtable json = (Hashtable)Procurios.Public.JSON.JsonDecode(sr.ReadToEnd());
+                        string jsonText = sr.ReadToEnd();
+                        sr.Close();
+                        Hashtable json = (Hashtable)Procurios.Public.JSON.JsonDecode(jsonText);
                         var products = (ArrayList)json["Registers"];
                         var enumProducts = products.GetEnumerator();
                         int sayac = 0;
@@ -496,13 +508,16 @@ namespace draneRio
             inputsRegisters[1] = _modBusMasterSerial.ReadInputs(modbusAddress, 100, discrete2Count);
 
 
+            // The bar restarts for this loop and advances one step a row.
+            toolStrip1.Invoke(new MethodInvoker(delegate
+            {
+                toolStripProgressBarLoad.Value = 0;
+                toolStripProgressBarLoad.Maximum = dataGridView1.Rows.Count;
+            }));
             foreach (DataGridViewRow item in dataGridView1.Rows)
             {
                 toolStrip1.Invoke(new MethodInvoker(delegate
                 {
-                    // Resetting to 0 and then adding 1 leaves the bar at 1 on every row, so it
-                    // gives no real progress during this loop.
-                    toolStripProgressBarLoad.Value = 0;
                     toolStripProgressBarLoad.Value += 1;
                 }));
 
@@ -710,7 +725,7 @@ namespace draneRio
 
         private void btnReadEUP11122_Click(object sender, EventArgs e)
         {
-            readRegisters();
+            btnReadEUP1122_Click(sender, e);
         }
 
         private void dataGridView1_CellEndEdit_1(object sender, DataGridViewCellCancelEventArgs e)
@@ -766,11 +781,26 @@ namespace draneRio
                     _serialPort = frmMain.configureSerialPort(_serialPort, 50);
                 }
 
-                // This loop retries Open until it succeeds. An exception from Open is not caught,
-                // so it leaves the Load handler.
-                while (!_serialPort.IsOpen)
+                // This loop retries Open until it succeeds. A listed port that cannot be opened
+                // (held by another program) is reported as an unusable port.
+                try
                 {
-                    _serialPort.Open();
+                    while (!_serialPort.IsOpen)
+                    {
+                        _serialPort.Open();
+                    }
+                }
+                catch (Exception)
+                {
+                    if (frmMain._languageSetting == "eng")
+                    {
+                        toolStripLabelConnectionStatus.Text = "Please check serial port and connection configuration.";
+                    }
+                    else
+                    {
+                        toolStripLabelConnectionStatus.Text = "Lütfen seri port ve bağlantı ayarlarını kontrol ediniz.";
+                    }
+                    return;
                 }
 
                 bool isControlsCleaned = false;
@@ -900,7 +930,9 @@ namespace draneRio
             {
                 case 1:
 
-                    if (dataGridView1.Rows[row].Cells[col].Value != null)
+                    // Text that is not a 16-bit number gets the invalid-value message below.
+                    short value = 0;
+                    if (dataGridView1.Rows[row].Cells[col].Value != null && (dataGridView1.Rows[row].Cells[col] is DataGridViewComboBoxCell || short.TryParse(dataGridView1.Rows[row].Cells[col].Value.ToString(), out value)))
                     {
                         ushort set = 0;
 
@@ -919,9 +951,8 @@ namespace draneRio
                         else
                         {
                             // Text input is parsed as a signed 16-bit value and reinterpreted, so
-                            // "-1" writes 0xFFFF. Text outside -32768..32767 throws a
-                            // FormatException or OverflowException here, outside the try block.
-                            set = (ushort)Convert.ToInt16(dataGridView1.Rows[row].Cells[col].Value.ToString());
+                            // "-1" writes 0xFFFF.
+                            set = (ushort)value;
                         }
 
                         try
@@ -1218,7 +1249,21 @@ namespace draneRio
 
         private void btnReadEUP1122_Click(object sender, EventArgs e)
         {
-            readRegisters();
+            try
+            {
+                readRegisters();
+            }
+            catch (Exception)
+            {
+                if (frmMain._languageSetting == "eng")
+                {
+                    MessageBox.Show("Modbus reading process is interrupted.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("Modbus okuma işlemi yarıda kesildi.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
         }
     }
 }
