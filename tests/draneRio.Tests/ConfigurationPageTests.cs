@@ -253,5 +253,61 @@ namespace draneRio.Tests
 
             Assert.Equal(new[] { "Register is not updated." }, Edit(Support.Get<DataGridView>(page, "dataGridView1"), "Holding_5", "123"));
         }
+
+        [Fact]
+        public void EUP1122PageSaysNotConnectedWhenNoUnitAnswersItsFirstScan()
+        {
+            Support.SetRegister(4, "input", 4, 0);
+            var page = Open<frmEUP1122>("eup1122ToolStripMenuItem");
+
+            Assert.Equal("EUP1122 is not connected.", Support.Get<ToolStripLabel>(page, "toolStripLabelConnectionStatus").Text);
+            Assert.Equal(0, Support.Get<DataGridView>(page, "dataGridView1").Rows.Count);
+        }
+
+        /// <summary>
+        /// Text that is no 16-bit number, in a limit row of the ET1122 (held as text) and in an
+        /// ET1124A cell the load leaves empty (the grid refuses it in cells holding a number).
+        /// </summary>
+        [Theory]
+        [InlineData("et1122ToolStripMenuItem", "btnRead", "Holding_104", 0, "12x")]
+        [InlineData("et1124AToolStripMenuItem", "btnRead1124A", "Holding_200", 1, "abc")]
+        public void HoldingTextThatIsNoNumberSaysInvalidValueAndWritesNothing(string menuItem, string read, string tag, int column, string text)
+        {
+            Support.SetRegister(1, "holding", 104, 0x1999);
+            var page = Open<Form>(menuItem);
+            var grid = Support.Get<DataGridView>(page, "dataGridView1");
+            var before = Cell(grid, tag);
+
+            Assert.Equal(new[] { "Please enter valid value." }, Edit(grid, tag, text, column));
+            Support.Get<Button>(page, read).PerformClick();
+            Assert.Equal(before, Cell(grid, tag));
+        }
+
+        [Theory]
+        [InlineData("et1122ToolStripMenuItem", "btnRead", 1)]
+        [InlineData("et1124AToolStripMenuItem", "btnRead1124A", 3)]
+        [InlineData("eup1122ToolStripMenuItem", "btnReadEUP1122", 4)]
+        public void ReadWhileTheDeviceDoesNotAnswerSaysTheReadIsInterrupted(string menuItem, string read, int unit)
+        {
+            var page = Open<Form>(menuItem);
+            var file = Environment.GetEnvironmentVariable("DRANERIO_REGISTERS");
+            File.WriteAllLines(file, File.ReadAllLines(file).Where(l => !l.StartsWith(unit + " ")));
+
+            Assert.Equal(new[] { "Modbus reading process is interrupted." }, Support.AnswerDialogs(() => Support.Get<Button>(page, read).PerformClick()));
+        }
+
+        [Theory]
+        [InlineData("et1122ToolStripMenuItem")]
+        [InlineData("et1124AToolStripMenuItem")]
+        [InlineData("eup1122ToolStripMenuItem")]
+        public void PageSaysCheckThePortWhenTheListedPortCannotBeOpened(string menuItem)
+        {
+            File.Delete(_port);
+            File.WriteAllText(_port, "");
+            Support.Get<ToolStripMenuItem>(_main, menuItem).PerformClick();
+            var page = _main.MdiChildren.Single(f => f.GetType().GetField("_modbusReadingThread") != null);
+
+            Assert.Equal("Please check serial port and connection configuration.", Support.Get<ToolStripLabel>(page, "toolStripLabelConnectionStatus").Text);
+        }
     }
 }
