@@ -25,17 +25,19 @@ namespace draneRio
             DigitalDisplay.myDigitalDisplay dipl1;
             DigitalDisplay.myDigitalDisplay dipl2;
 
+            // The old cards are disposed, with the name font each was given, before either build.
+            foreach (DigitalDisplay.myDigitalDisplay _oldCard in flowLayoutPanel.Controls.OfType<DigitalDisplay.myDigitalDisplay>().ToList())
+            {
+                _oldCard.lblDeviceName.Font.Dispose();
+                _oldCard.Dispose();
+            }
+
             // Picks between the live build and the offline build. The offline build never reads
             // the PV, SV or output register values.
             if (frmMain._isConnected == true)
             {
                 // Clears the old cards first, so each call leaves exactly one set of cards per
-                // device. They are disposed, with the name font each was given.
-                foreach (DigitalDisplay.myDigitalDisplay _oldCard in flowLayoutPanel.Controls.OfType<DigitalDisplay.myDigitalDisplay>().ToList())
-                {
-                    _oldCard.lblDeviceName.Font.Dispose();
-                    _oldCard.Dispose();
-                }
+                // device.
                 flowLayoutPanel.Controls.Clear();
                 foreach (projectDevice item in frmMain._listProjectDevices)
                 {
@@ -426,11 +428,6 @@ namespace draneRio
             {
                 // Offline build: the same card layout and LED labels, but no digit text is set.
                 // The LEDs keep their starting image because there is no value pass.
-                foreach (DigitalDisplay.myDigitalDisplay _oldCard in flowLayoutPanel.Controls.OfType<DigitalDisplay.myDigitalDisplay>().ToList())
-                {
-                    _oldCard.lblDeviceName.Font.Dispose();
-                    _oldCard.Dispose();
-                }
                 flowLayoutPanel.Controls.Clear();
                 foreach (projectDevice item in frmMain._listProjectDevices)
                 {
