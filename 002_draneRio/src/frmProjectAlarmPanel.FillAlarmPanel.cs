@@ -115,9 +115,9 @@ namespace draneRio
                         // RegisterName. ElementAt(1) throws if the definition has no '_' and the
                         // language is "eng".
                         if (frmMain._languageSetting != "eng")
-                            dipl1.pictureBox1Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl1.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl1.pictureBox1Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl1.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(1);
                         // Only a starting image for a configured output. In the connected branch
                         // the value pass further down replaces it. In the offline branch it stays
                         // as shown.
@@ -145,13 +145,13 @@ namespace draneRio
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
-                                       regDefiniton = r.Field<string>("RegisterDefinition")
+                                       regDefinition = r.Field<string>("RegisterDefinition")
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl2.pictureBox1Definition = res.First().regDefiniton.ToString().Split('_').ElementAt(0);
+                            dipl2.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl2.pictureBox1Definition = res.First().regDefiniton.ToString().Split('_').ElementAt(1);
+                            dipl2.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(1);
 
                         dipl2.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl2.pictureBoxLed1Status.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -176,9 +176,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl1.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl1.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl1.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl1.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(1);
 
                         dipl1.pictureBoxLed2Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl1.pictureBoxLed2Status.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -204,9 +204,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl2.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl2.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl2.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl2.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(1);
 
                         dipl2.pictureBoxLed2Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl2.pictureBoxLed2Status.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -231,9 +231,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl1.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl1.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl1.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl1.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(1);
 
                         dipl1.pictureBoxLed3Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl1.pictureBoxLed3Status.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -256,9 +256,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl2.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl2.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl2.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl2.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(1);
                         dipl2.pictureBoxLed3Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl2.pictureBoxLed3Status.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
@@ -279,7 +279,7 @@ namespace draneRio
                         }
                         else
                         {
-                            dipl1.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red; ;
+                            dipl1.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red;
                         }
                     }
 
@@ -292,7 +292,7 @@ namespace draneRio
                         }
                         else
                         {
-                            dipl2.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red; ;
+                            dipl2.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red;
                         }
                     }
                     if (item.OutPutRegister2Name != null)
@@ -489,9 +489,9 @@ namespace draneRio
                         // Same '_' split rule. Piece 0 is used for other languages and piece 1 for
                         // "eng". A missing row or a missing '_' throws.
                         if (frmMain._languageSetting != "eng")
-                            dipl1.pictureBox1Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl1.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl1.pictureBox1Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl1.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(1);
                         // Offline, this starting image is final because no register values are
                         // read.
                         dipl1.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red_flu;
@@ -514,13 +514,13 @@ namespace draneRio
                                    select new
                                    {
                                        regType = r.Field<string>("RegisterType"),
-                                       regDefiniton = r.Field<string>("RegisterDefinition")
+                                       regDefinition = r.Field<string>("RegisterDefinition")
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl2.pictureBox1Definition = res.First().regDefiniton.ToString().Split('_').ElementAt(0);
+                            dipl2.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl2.pictureBox1Definition = res.First().regDefiniton.ToString().Split('_').ElementAt(1);
+                            dipl2.pictureBox1Definition = res.First().regDefinition.Split('_').ElementAt(1);
                         dipl2.pictureBoxLed1Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl2.pictureBoxLed1Status.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
@@ -544,9 +544,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl1.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl1.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl1.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl1.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(1);
 
                         dipl1.pictureBoxLed2Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl1.pictureBoxLed2Status.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -571,9 +571,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl2.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl2.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl2.pictureBox2Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl2.pictureBox2Definition = res.First().regDefinition.Split('_').ElementAt(1);
                         dipl2.pictureBoxLed2Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl2.pictureBoxLed2Status.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
@@ -597,9 +597,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl1.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl1.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl1.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl1.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(1);
 
                         dipl1.pictureBoxLed3Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl1.pictureBoxLed3Status.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -622,9 +622,9 @@ namespace draneRio
                                    });
 
                         if (frmMain._languageSetting != "eng")
-                            dipl2.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(0);
+                            dipl2.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(0);
                         else
-                            dipl2.pictureBox3Definition = res.First().regDefinition.ToString().Split('_').ElementAt(1);
+                            dipl2.pictureBox3Definition = res.First().regDefinition.Split('_').ElementAt(1);
                         dipl2.pictureBoxLed3Status.Image = global::draneRio.Properties.Resources.led_red_flu;
                         dipl2.pictureBoxLed3Status.SizeMode = PictureBoxSizeMode.StretchImage;
                     }

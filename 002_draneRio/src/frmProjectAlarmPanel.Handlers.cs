@@ -10,9 +10,7 @@ namespace draneRio
         {
             // Subscribers get null for both sender and event args, so handlers must not
             // dereference either.
-            object sender = null;
-            EventArgs e = null;
-            _update.Invoke(sender, e);
+            _update.Invoke(null, null);
         }
 
         private void frmMain_alarmPanelControlUpdate()
