@@ -150,8 +150,7 @@ namespace draneRio
 
         private void frmET1122_Load(object sender, EventArgs e)
         {
-            System.Drawing.Icon ico = global::draneRio.Properties.Resources.enda;
-            this.Icon = ico;
+            this.Icon = global::draneRio.Properties.Resources.enda;
 
             #region Language
             if (frmMain._languageSetting == "eng")
@@ -181,18 +180,18 @@ namespace draneRio
             #endregion
 
             // El ile değeri eklen comport değerini Registertan eşit olmadığı için kontrol edildi.
-            string tagVal = frmMain._serialPortforSetGetRegisters;
-            bool matchTagVal = false;
+            string selectedPort = frmMain._serialPortforSetGetRegisters;
+            bool validPort = false;
             foreach (var strCom in SerialPort.GetPortNames())
             {
                 // The port chosen in the connection parameters is used only if Windows currently
-                // lists it. A missing setting makes tagVal null and throws here.
-                if (tagVal.ToString() == strCom)
+                // lists it. A missing setting makes selectedPort null and throws here.
+                if (selectedPort.ToString() == strCom)
                 {
-                    matchTagVal = true;
+                    validPort = true;
                 }
             }
-            if (matchTagVal)
+            if (validPort)
             {
                 #region SerialPort
 
@@ -444,12 +443,11 @@ namespace draneRio
 
                     #region Json to Datagrid View
                     // Json okunarak datagridview format oluşturuluyor.
-                    StreamReader sr = null;
-                    sr = new StreamReader(Application.StartupPath + "\\xmlDeviceList\\ET\\ET1120.json");
+                    StreamReader sr = new StreamReader(Application.StartupPath + "\\xmlDeviceList\\ET\\ET1120.json");
                     string json = sr.ReadToEnd();
                     sr.Close();
-                    var object1 = (Hashtable)JSON.JsonDecode(json);
-                    var registers = (ArrayList)object1["Registers"];
+                    var root = (Hashtable)JSON.JsonDecode(json);
+                    var registers = (ArrayList)root["Registers"];
                     var registersEnumerator = registers.GetEnumerator();
                     var indexLoop = 0;
                     List<ushort> arrReadHolding = new List<ushort>();
@@ -474,12 +472,12 @@ namespace draneRio
                         this.toolStrip1.Invoke((MethodInvoker)delegate { this.toolStripProgressBarLoad.Value += 1; });
                         try
                         {
-                            var item = new { r = new DataGridViewRow() };
+                            var row = new DataGridViewRow();
 
                             var regItemHashtable = (Hashtable)registersEnumerator.Current;
 
                             if (regItemHashtable.ContainsKey("ReadOnly") && (bool)regItemHashtable["ReadOnly"])
-                                item.r.ReadOnly = true;
+                                row.ReadOnly = true;
 
                             var type = regItemHashtable["RegType"].ToString();
                             var offset = ushort.Parse(regItemHashtable["Offset"].ToString());
@@ -491,7 +489,7 @@ namespace draneRio
                                 // entry's row is then dropped by the empty catch below.
                                 m_mappings.Add("h_" + offset, indexLoop);
                                 arrReadHolding.Add(offset);
-                                item.r.Tag = "Holding_" + offset.ToString();
+                                row.Tag = "Holding_" + offset.ToString();
                                 #endregion
                             }
                             else if (type.Equals("Input", StringComparison.CurrentCultureIgnoreCase))
@@ -499,7 +497,7 @@ namespace draneRio
                                 #region "Input" read
                                 m_mappings.Add("i_" + offset, indexLoop);
                                 arrReadInput.Add(offset);
-                                item.r.Tag = "Input_" + offset.ToString();
+                                row.Tag = "Input_" + offset.ToString();
                                 #endregion
                             }
                             else if (type.Equals("Coil", StringComparison.CurrentCultureIgnoreCase))
@@ -507,7 +505,7 @@ namespace draneRio
                                 #region "Coil" read
                                 m_mappings.Add("c_" + offset, indexLoop);
                                 arrReadCoil.Add(offset);
-                                item.r.Tag = "Coil_" + offset.ToString();
+                                row.Tag = "Coil_" + offset.ToString();
                                 #endregion
                             }
                             else if (type.Equals("Discrete", StringComparison.CurrentCultureIgnoreCase))
@@ -515,7 +513,7 @@ namespace draneRio
                                 #region "Discrete" read
                                 m_mappings.Add("d_" + offset, indexLoop);
                                 arrReadDescrte.Add(offset);
-                                item.r.Tag = "Discrete_" + offset.ToString();
+                                row.Tag = "Discrete_" + offset.ToString();
                                 #endregion
                             }
                             if (frmMain._languageSetting == "eng")
@@ -523,13 +521,13 @@ namespace draneRio
                                 // The Header and Text strings hold "Turkish_English", split on
                                 // '_'. Element 1 is the English text and element 0 is the Turkish
                                 // text. Missing either part throws and drops the row.
-                                item.r.HeaderCell.Value = (type[0].ToString() + offset.ToString() + " - " + regItemHashtable.GetString("Header").Split('_').ElementAt(1));
+                                row.HeaderCell.Value = (type[0].ToString() + offset.ToString() + " - " + regItemHashtable.GetString("Header").Split('_').ElementAt(1));
                             }
                             else
                             {
-                                item.r.HeaderCell.Value = type[0].ToString() + offset.ToString() + " - " + regItemHashtable.GetString("Header").Split('_').ElementAt(0);
+                                row.HeaderCell.Value = type[0].ToString() + offset.ToString() + " - " + regItemHashtable.GetString("Header").Split('_').ElementAt(0);
                             }
-                            item.r.HeaderCell.ToolTipText = (regItemHashtable.GetString("Description"));
+                            row.HeaderCell.ToolTipText = (regItemHashtable.GetString("Description"));
 
                             //cihaz sayısı kadar döner -- > slave sayısı + 1 (master)
                             for (int i = 0; i < _slaveCount + 1; i++)
@@ -555,17 +553,17 @@ namespace draneRio
                                             comboBoxCell.Items.Add((ht["Text"].ToString().Split('_').ElementAt(0)));
                                         }
                                     }
-                                    item.r.Cells.Add(comboBoxCell);
+                                    row.Cells.Add(comboBoxCell);
                                 }
                                 else
                                 {
                                     var textBoxCell = new DataGridViewTextBoxCell();
-                                    item.r.Cells.Add(textBoxCell);
+                                    row.Cells.Add(textBoxCell);
                                 }
 
 
                             }
-                            dataGridView1.Invoke((MethodInvoker)delegate { dataGridView1.Rows.Add(item.r); });
+                            dataGridView1.Invoke((MethodInvoker)delegate { dataGridView1.Rows.Add(row); });
                         }
                         catch (Exception)
                         {

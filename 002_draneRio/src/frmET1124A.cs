@@ -49,14 +49,13 @@ namespace draneRio
                     // through Invoke onto the UI thread.
                     _modBusMasterSerial = ModbusSerialMaster.CreateRtu(_serialPort);
                     toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Minimum = 0; toolStripProgressBarLoad.Maximum = 255; toolStripProgressBarLoad.Value = 0; }));
-                    MethodInvoker mi = null;
                     // Scans addresses 1 to 255. Address 0 is the Modbus broadcast address and
                     // never answers.
                     for (int i = 1; i < 256; i++)
                     {
                         // Invoke blocks until the UI thread has run the delegate, so the captured
                         // loop variable still holds the current value.
-                        toolStrip1.Invoke(mi = new MethodInvoker(() => { toolStripProgressBarLoad.Value = i; }));
+                        toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value = i; }));
                         try
                         {
                             // Probes address i by reading input register 200. The device answers
@@ -164,10 +163,9 @@ namespace draneRio
                         dataGridView1.Rows.Clear();
                     }));
                     #region columns
-                    MethodInvoker mi = null;
                     for (int i = 0; i < 4; i++)
                     {
-                        dataGridView1.Invoke(mi = new MethodInvoker(() =>
+                        dataGridView1.Invoke(new MethodInvoker(() =>
                         {
                             if (frmMain._languageSetting == "eng")
                             {
@@ -183,11 +181,10 @@ namespace draneRio
 
                     toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value = 15; }));
                     #region Read JSON
-                    StreamReader fetchStream = null;
                     // The register map is read from a fixed path under the application folder. If
                     // the file is missing, the outer catch shows the interrupted-read message and
                     // the form closes.
-                    fetchStream = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\xmlDeviceList\\ET\\ET1124A.json");
+                    StreamReader fetchStream = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\xmlDeviceList\\ET\\ET1124A.json");
                     string jsonText = fetchStream.ReadToEnd();
                     fetchStream.Close();
                     Hashtable json = (Hashtable)Procurios.Public.JSON.JsonDecode(jsonText);
@@ -262,7 +259,6 @@ namespace draneRio
                             // Çift Dil Desteği:
                             // Modbus haritası düzenlenirken her bir alanın adı türkceTanım_ingilizceTanım şeklinde tutulur.
                             // _ karakteri ile split edilerek uygun değer seçilir.
-                            ;
                             if (frmMain._languageSetting == "eng")
                             {
                                 // The Header field holds "Turkish_English". Part 1 is English and
@@ -334,7 +330,7 @@ namespace draneRio
                     rowAge.Cells.Add(age);
                     // The address row is tagged as an input register, so CellEndEdit never writes
                     // it. It is read-only in effect.
-                    rowAge.Tag = "Input_" + (ushort)200;
+                    rowAge.Tag = "Input_" + 200;
                     dataGridView1.Invoke(new MethodInvoker(() => { dataGridView1.Rows.Add(rowAge); }));
 
                     age = new DataGridViewTextBoxCell();
@@ -344,7 +340,7 @@ namespace draneRio
                     rowAge.Cells.Add(age);
                     // The baud row is tagged Holding 200. Edits in column 0 write holding register
                     // 200 directly, with no channel offset.
-                    rowAge.Tag = "Holding_" + (ushort)200;
+                    rowAge.Tag = "Holding_" + 200;
                     dataGridView1.Invoke(new MethodInvoker(() => { dataGridView1.Rows.Add(rowAge); }));
 
                     // The v1 variant adds rows 43 and 44. readRegisters fills them only when the
@@ -356,7 +352,7 @@ namespace draneRio
                         DataGridViewRow rowAgem = new DataGridViewRow();
                         rowAgem.HeaderCell.Value = "H201 - RS485 hata çıkışları off yapma süresi";
                         rowAgem.Cells.Add(agew);
-                        rowAgem.Tag = "Holding_" + (ushort)201;
+                        rowAgem.Tag = "Holding_" + 201;
                         dataGridView1.Invoke(new MethodInvoker(() => { dataGridView1.Rows.Add(rowAgem); }));
 
                         DataGridViewComboBoxCell cmbx = new DataGridViewComboBoxCell();
@@ -366,7 +362,7 @@ namespace draneRio
                         cmbx.Items.Add("Off");
                         cmbx.Items.Add("On");
                         rowAgem1001.Cells.Add(cmbx);
-                        rowAgem1001.Tag = "Coil_" + (ushort)10;
+                        rowAgem1001.Tag = "Coil_" + 10;
                         dataGridView1.Invoke(new MethodInvoker(() => {
                             dataGridView1.Rows.Add(rowAgem1001);
 
@@ -439,10 +435,6 @@ namespace draneRio
                 toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value = 0; toolStripProgressBarLoad.Maximum = dataGridView1.Rows.Count; }));
                 foreach (var item in dataGridView1.Rows)
                 {
-                    MethodInvoker mi1 = null;
-                    MethodInvoker mi2 = null;
-                    MethodInvoker mi3 = null;
-                    MethodInvoker mi4 = null;
                     var rowItem = item as DataGridViewRow;
 
                     toolStrip1.Invoke(new MethodInvoker(() => { toolStripProgressBarLoad.Value += 1; }));
@@ -454,13 +446,12 @@ namespace draneRio
                     // later row into the wrong range.
                     if (rowItem.Index < 23) // Holding registerları
                     {
-                        MethodInvoker mi = null;
                         for (int i = 0; i < 4; i++)
                         {
                             if (rowItem.Cells[i] is DataGridViewComboBoxCell)
                             {
                                 var comboBoxCell = rowItem.Cells[i] as DataGridViewComboBoxCell;
-                                dataGridView1.Invoke(mi = new MethodInvoker(() => { 
+                                dataGridView1.Invoke(new MethodInvoker(() => { 
                                     // The holding value is used directly as the combo item index.
                                     // A value equal to or above the item count throws, and that
                                     // exception is not caught here.
@@ -471,7 +462,7 @@ namespace draneRio
                             {
                                 // The value is cast to Int16 so that registers holding negative
                                 // numbers display with their sign. For example, 65535 shows as -1.
-                                dataGridView1.Invoke(mi = new MethodInvoker(() => { rowItem.Cells[i].Value = (Int16)holdingRegisters[i][rowItem.Index]; }));
+                                dataGridView1.Invoke(new MethodInvoker(() => { rowItem.Cells[i].Value = (Int16)holdingRegisters[i][rowItem.Index]; }));
                             }
                         }
                         
@@ -480,7 +471,6 @@ namespace draneRio
 
                     else if (23 <= rowItem.Index && rowItem.Index < 33) // Coil registerları
                     {
-                        MethodInvoker mi = null;
                         for (int i = 0; i < 4; i++)
                         {
                             var comboBoxCell = rowItem.Cells[i] as DataGridViewComboBoxCell;
@@ -500,7 +490,7 @@ namespace draneRio
                     else if (33 <= rowItem.Index && rowItem.Index < 38) // Input Registerları
                     {
                        
-                        dataGridView1.Invoke(mi3 = new MethodInvoker(() => {
+                        dataGridView1.Invoke(new MethodInvoker(() => {
 
                             for (int i = 0; i < 4; i++)
                             {
@@ -515,7 +505,7 @@ namespace draneRio
                     }
                     else if (38 <= rowItem.Index && rowItem.Index < 41) // Discrete Registerlar
                     {
-                        dataGridView1.Invoke(mi4 = new MethodInvoker(() => {
+                        dataGridView1.Invoke(new MethodInvoker(() => {
 
                             for (int i = 0; i < 4; i++)
                             {
@@ -530,12 +520,12 @@ namespace draneRio
 
                         // These single reads happen inside Invoke, so the UI thread waits for the
                         // serial exchange to finish.
-                        dataGridView1.Invoke(mi1 = new MethodInvoker(() => { rowItem.Cells[0].Value = (Int16)_modBusMasterSerial.ReadInputRegisters(modbusAddress, 200, 1)[0]; }));
+                        dataGridView1.Invoke(new MethodInvoker(() => { rowItem.Cells[0].Value = (Int16)_modBusMasterSerial.ReadInputRegisters(modbusAddress, 200, 1)[0]; }));
                     }
                     else if (rowItem.Index == 42) // Baud rate reg 200
                     {
 
-                        dataGridView1.Invoke(mi2 = new MethodInvoker(() => { rowItem.Cells[0].Value = (Int16)_modBusMasterSerial.ReadHoldingRegisters(modbusAddress, 200, 1)[0]; }));
+                        dataGridView1.Invoke(new MethodInvoker(() => { rowItem.Cells[0].Value = (Int16)_modBusMasterSerial.ReadHoldingRegisters(modbusAddress, 200, 1)[0]; }));
                     }
 
 
@@ -544,12 +534,12 @@ namespace draneRio
                         if (rowItem.Index == 43) // RS485 error output off time reg 201
                         {
 
-                            dataGridView1.Invoke(mi1 = new MethodInvoker(() => { rowItem.Cells[0].Value = (Int16)_modBusMasterSerial.ReadHoldingRegisters(modbusAddress, 201, 1)[0]; }));
+                            dataGridView1.Invoke(new MethodInvoker(() => { rowItem.Cells[0].Value = (Int16)_modBusMasterSerial.ReadHoldingRegisters(modbusAddress, 201, 1)[0]; }));
 
                         }
                         else if (rowItem.Index == 44) // RS485 connection loss check coil 10
                         {
-                            dataGridView1.Invoke(mi2 = new MethodInvoker(() =>
+                            dataGridView1.Invoke(new MethodInvoker(() =>
                             {
                                 var comboBoxCell = rowItem.Cells[0] as DataGridViewComboBoxCell;
 
@@ -616,8 +606,7 @@ namespace draneRio
 
         private void frmET1124A_Load_1(object sender, EventArgs e)
         {
-            Icon a = draneRio.Properties.Resources.enda;
-            this.Icon = a;
+            this.Icon = draneRio.Properties.Resources.enda;
             // The designer texts are Turkish, so only the English setting overrides the captions.
             if (frmMain._languageSetting == "eng")
             {
@@ -654,7 +643,7 @@ namespace draneRio
                 {
                     _serialPort = new SerialPort();
                     // The port is created once per form instance and configured through frmMain
-                    // with a timeout value of 50.
+                    // with a read and write timeout of 50 ms.
                     _serialPort = frmMain.configureSerialPort(_serialPort, 50);
                 }
                 // Open is retried until it succeeds. A listed port that cannot be opened (held by
@@ -996,12 +985,6 @@ namespace draneRio
          
             foreach (Control c in flowLayoutPanel1.Controls)
             {
-                MethodInvoker mi1 = null;
-                MethodInvoker mi2 = null;
-                MethodInvoker mi3 = null;
-                MethodInvoker mi4 = null;
-                MethodInvoker mi5 = null;
-                MethodInvoker mi6 = null;
                 try
                 {
                     if (c is myDigitalDisplay)
@@ -1058,20 +1041,20 @@ namespace draneRio
                             }
                            // The sign is shown on a separate label depending on whether the value
                            // is below zero.
-                           if((Convert.ToDecimal(PV))>=0)
+                           if(PV>=0)
                             {
-                                (c as myDigitalDisplay).lblPVSign.Invoke(mi1 = new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = false; }));
+                                (c as myDigitalDisplay).lblPVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = false; }));
                             }
                             else{
-                            (c as myDigitalDisplay).lblPVSign.Invoke(mi2 = new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = true; }));
+                            (c as myDigitalDisplay).lblPVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = true; }));
 
                         }
-                            if((Convert.ToDecimal(SV))>=0)
+                            if(SV>=0)
                             {
-                                (c as myDigitalDisplay).lblSVSign.Invoke(mi3 = new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = false; }));
+                                (c as myDigitalDisplay).lblSVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = false; }));
                             }
                             else{
-                            (c as myDigitalDisplay).lblSVSign.Invoke(mi4 = new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = true; }));
+                            (c as myDigitalDisplay).lblSVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = true; }));
 
                             }
                         }
@@ -1080,20 +1063,20 @@ namespace draneRio
                             (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = (PV).ToString();
                             (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = (SV).ToString();
                            
-                                if((Convert.ToDecimal(PV))>=0)
+                                if(PV>=0)
                                 {
-                                (c as myDigitalDisplay).lblPVSign.Invoke(mi5 = new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = false; }));
+                                (c as myDigitalDisplay).lblPVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = false; }));
                             }
                             else{
-                                (c as myDigitalDisplay).lblPVSign.Invoke(mi6 = new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = true; }));
+                                (c as myDigitalDisplay).lblPVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblPVSign.Visible = true; }));
 
                                 }
-                                if((Convert.ToDecimal(SV))>=0)
+                                if(SV>=0)
                                 {
-                                    (c as myDigitalDisplay).lblSVSign.Invoke(mi1 = new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = false; }));
+                                    (c as myDigitalDisplay).lblSVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = false; }));
                             }
                             else{
-                                (c as myDigitalDisplay).lblSVSign.Invoke(mi2 = new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = true; }));
+                                (c as myDigitalDisplay).lblSVSign.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).lblSVSign.Visible = true; }));
 
                             }
                         }
@@ -1103,11 +1086,11 @@ namespace draneRio
                         {
                             if (digReg[0] == false)
                             {
-                                (c as myDigitalDisplay).pictureBoxLed1Status.Invoke(mi3 = new MethodInvoker(() => { (c as myDigitalDisplay).pictureBoxLed1Status.Image = draneRio.Properties.Resources.led_red_flu; }));
+                                (c as myDigitalDisplay).pictureBoxLed1Status.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).pictureBoxLed1Status.Image = draneRio.Properties.Resources.led_red_flu; }));
                             }
                             else
                             {
-                                (c as myDigitalDisplay).pictureBoxLed1Status.Invoke(mi4 = new MethodInvoker(() => { (c as myDigitalDisplay).pictureBoxLed1Status.Image = draneRio.Properties.Resources.led_red; }));
+                                (c as myDigitalDisplay).pictureBoxLed1Status.Invoke(new MethodInvoker(() => { (c as myDigitalDisplay).pictureBoxLed1Status.Image = draneRio.Properties.Resources.led_red; }));
                             }
                         }
 
