@@ -196,7 +196,7 @@ namespace draneRio
                                 }
 
                                 // The display tag "1" is parsed as a byte by timer1_Tick.
-                                dDisplay.Tag = 1.ToString();
+                                dDisplay.Tag = "1";
 
                                 dDisplay.pictureBoxLed2Status.Hide();
                                 dDisplay.pictureBoxLed3Status.Hide();
@@ -735,9 +735,7 @@ namespace draneRio
 
         private void frmEUP1122_Load(object sender, EventArgs e)
         {
-            var winFormIcon = Resources.enda;
-
-            this.Icon = winFormIcon;
+            this.Icon = Resources.enda;
 
             if (frmMain._languageSetting == "eng")
             {
@@ -1180,8 +1178,8 @@ namespace draneRio
                         }
                         else if (id == 1 || id == 3 || id == 5 || id == 7 || id == 9)
                         {
-                            (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = ((decimal)pvValue).ToString();
-                            (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = ((decimal)compensatedValue).ToString();
+                            (c as myDigitalDisplay).digitalDisplayControlProcessValue.DigitText = pvValue.ToString();
+                            (c as myDigitalDisplay).digitalDisplayControlSetValue.DigitText = compensatedValue.ToString();
 
                             if (pvValue >= 0)
                             {

@@ -22,9 +22,7 @@ namespace draneRio
 
         private void frmMIDANODevice_Load(object sender, EventArgs e)
         {
-            // ico
-            Icon ico = Properties.Resources.lanvoza;
-            this.Icon = ico;
+            this.Icon = Properties.Resources.lanvoza;
 
             myDisplay = new MIDANOBigDisplay();
 
@@ -49,17 +47,17 @@ namespace draneRio
         {
             // The query runs again on every First() call. A device deleted in the panel while this
             // window is open leaves the list empty: the window then keeps its last values.
-            IEnumerable<frmMIDANOPanel.MIDANODevice> allDevices = from d in frmMIDANOPanel._deviceList
+            IEnumerable<frmMIDANOPanel.MIDANODevice> matchingDevices = from d in frmMIDANOPanel._deviceList
                                                             where d._deviceLabel == _deviceLabel
                                                             select d;
-            if (!allDevices.Any())
+            if (!matchingDevices.Any())
                 return;
 
-            myDisplay.digitalDisplayControlI0.DigitText = allDevices.First().I0.ToString();
-            myDisplay.digitalDisplayControlI4.DigitText = allDevices.First().I4.ToString();
-            myDisplay.digitalDisplayControlI8.DigitText = allDevices.First().I8.ToString();
+            myDisplay.digitalDisplayControlI0.DigitText = matchingDevices.First().I0.ToString();
+            myDisplay.digitalDisplayControlI4.DigitText = matchingDevices.First().I4.ToString();
+            myDisplay.digitalDisplayControlI8.DigitText = matchingDevices.First().I8.ToString();
             // "X" gives uppercase hex with no prefix, e.g. 255 shows as FF.
-            myDisplay.digitalDisplayControlI10.DigitText = allDevices.First().I10.ToString("X");
+            myDisplay.digitalDisplayControlI10.DigitText = matchingDevices.First().I10.ToString("X");
         }
 
         private void frmMIDANODevice_SizeChanged(object sender, EventArgs e)

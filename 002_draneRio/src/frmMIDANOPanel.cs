@@ -23,7 +23,7 @@ namespace draneRio
         /// </summary>
         public static List<MIDANODevice> _deviceList = new List<MIDANODevice>();
         public static Thread _modbusReadingThread;
-        string logPath = Application.StartupPath + "\\MIDANO\\ECHdevicelist.csv";
+        string deviceListPath = Application.StartupPath + "\\MIDANO\\ECHdevicelist.csv";
         public static bool _isMyDeviceFormOpened = false;
         private IModbusSerialMaster _modBusMasterSerial;
         private SerialPort _serialPort;
@@ -90,13 +90,13 @@ namespace draneRio
 
             // The device list file is created with only its header row when it is missing.
             // getDeviceList reads that file and skips row 0.
-            if (System.IO.File.Exists(Application.StartupPath + "\\MIDANO\\ECHdevicelist.csv"))
+            if (System.IO.File.Exists(deviceListPath))
             {
                 getDeviceList();
             }
             else
             {
-                using (System.IO.StreamWriter file = new System.IO.StreamWriter(logPath, true, Encoding.UTF8))
+                using (System.IO.StreamWriter file = new System.IO.StreamWriter(deviceListPath, true, Encoding.UTF8))
                 {
                     string header = "DeviceName;ModbusAddress";
                     file.Write(header + "\n");
@@ -123,7 +123,7 @@ namespace draneRio
                 if (_serialPort == null)
                 {
                     _serialPort = new SerialPort();
-                    // The number 50 is passed as given to frmMain.configureSerialPort.
+                    // frmMain.configureSerialPort sets a read and write timeout of 50 ms.
                     _serialPort = frmMain.configureSerialPort(_serialPort, 50);
                 }
 
@@ -266,7 +266,7 @@ namespace draneRio
 
                 if (chkEklenecek == true)
                 {
-                    using (System.IO.StreamWriter file = new System.IO.StreamWriter(logPath, true, Encoding.UTF8))
+                    using (System.IO.StreamWriter file = new System.IO.StreamWriter(deviceListPath, true, Encoding.UTF8))
                     {
                         file.Write(txtDevice.Text + ";" + address + "\n");
                     }
@@ -294,7 +294,7 @@ namespace draneRio
             var tempFile = Path.GetTempFileName();
             if (cmbDeviceList.SelectedItem != null)
             {
-                using (var sr = new StreamReader(logPath))
+                using (var sr = new StreamReader(deviceListPath))
                 using (var sw = new StreamWriter(tempFile))
                 {
                     string line;
@@ -309,8 +309,8 @@ namespace draneRio
                     }
                 }
 
-                File.Delete(logPath);
-                File.Move(tempFile, logPath);
+                File.Delete(deviceListPath);
+                File.Move(tempFile, deviceListPath);
                 File.Delete(tempFile);
             }
 
@@ -350,7 +350,7 @@ namespace draneRio
                 {
                     // Reads 16 input registers starting at 0, which fill the eight 32-bit fields.
                     // btnEkle stores only addresses that fit in a byte.
-                    ushort[] valuesPerLastSecond = _modBusMasterSerial.ReadInputRegisters((byte)_deviceList[i]._modbusAddress, (ushort)0, 16);
+                    ushort[] valuesPerLastSecond = _modBusMasterSerial.ReadInputRegisters((byte)_deviceList[i]._modbusAddress, 0, 16);
                     // Each 32-bit value is two consecutive 16-bit input registers, low word first.
                     // For example, registers 0x0001 and 0x0002 give 0x00020001 = 131073. A high
                     // word of 0x8000 or above sets the sign bit, so the int comes out negative.
@@ -465,7 +465,7 @@ namespace draneRio
             txtDevice.Text = "";
             txtModbusAddr.Text = "";
 
-            using (System.IO.StreamReader file = new System.IO.StreamReader(logPath))
+            using (System.IO.StreamReader file = new System.IO.StreamReader(deviceListPath))
             {
                 var alltext = file.ReadToEnd();
                 string[] data = alltext.Split('\n');

@@ -36,8 +36,7 @@ namespace draneRio
         //load 
         private void frmUpdateRegister_Load(object sender, EventArgs e)
         {
-            var icon2 = global::draneRio.Properties.Resources.lanvoza;
-            this.Icon = icon2;
+            this.Icon = global::draneRio.Properties.Resources.lanvoza;
             if (frmMain._languageSetting=="eng")
             {
                 this.Text = "Update Parameters";
@@ -46,8 +45,7 @@ namespace draneRio
             try
             {
                 _serialPort = new SerialPort();
-                // Port settings come from the main form. The value 100 is passed through as it
-                // stands.
+                // Port settings come from the main form, with a read and write timeout of 100 ms.
                 _serialPort = frmMain.configureSerialPort(_serialPort,100);
                 // Loops until Open succeeds. A failing Open throws and ends the loop in the catch
                 // below, so the else branch that follows is reached only if Open returns without
@@ -386,7 +384,6 @@ namespace draneRio
                         ushort _adet = 1;
                         string _registerType = "";
                         ushort _registerAdress = 0;
-                        int _index = e.ColumnIndex;
                         _registerType = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
                         _registerAdress = Convert.ToUInt16(dataGridView1.Rows[e.RowIndex].Cells[2].Value);
                         // Column 6 reads and column 5 writes. A discrete input or input register
