@@ -165,18 +165,18 @@ namespace draneRio
                         select a;
 
             List<Alarm> _AlarmListTbl = new List<Alarm>();       // _AlarmListTbl declaration and initialization.
-            Alarm _alarmListTbl = null;          // _alarmListTbl declaration
+            Alarm _alarm = null;          // _alarm declaration
 
             foreach (var item1 in query)
             {
-                _alarmListTbl = new Alarm();
-                _alarmListTbl._alarmConfigID = item1.AlarmConfigID;
-                _alarmListTbl._deviceLabel = item1.DeviceLabel;
-                _alarmListTbl._parameterName = item1.ParameterName;
-                _alarmListTbl._lowLimit = (float)item1.LowLimit;
-                _alarmListTbl._upLimit = (float)item1.UpLimit;
-                _alarmListTbl._definition = item1.AlarmDefinition;
-                _AlarmListTbl.Add(_alarmListTbl);
+                _alarm = new Alarm();
+                _alarm._alarmConfigID = item1.AlarmConfigID;
+                _alarm._deviceLabel = item1.DeviceLabel;
+                _alarm._parameterName = item1.ParameterName;
+                _alarm._lowLimit = (float)item1.LowLimit;
+                _alarm._upLimit = (float)item1.UpLimit;
+                _alarm._definition = item1.AlarmDefinition;
+                _AlarmListTbl.Add(_alarm);
             }
             return _AlarmListTbl;
         }

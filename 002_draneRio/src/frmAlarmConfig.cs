@@ -36,9 +36,9 @@ namespace draneRio
                 frmDeviceAdditionDeletion.reloadProjectDeviceList -= frmDeviceAdditionDeletion_reloadProjectDeviceList;
                 frmDeviceAdditionDeletion.updateAlarmConfiguration -= frmDeviceAdditionDeletion_updateAlarmConfiguration;
             };
-            foreach (projectDevice _deviceLabel in frmMain._listProjectDevices)
+            foreach (projectDevice _device in frmMain._listProjectDevices)
             {
-                comboBoxProjectDevices.Items.Add(_deviceLabel.deviceLabel);
+                comboBoxProjectDevices.Items.Add(_device.deviceLabel);
             }
             // Only "eng" switches the captions. Any other setting keeps the Turkish captions set
             // in the designer.
@@ -421,9 +421,9 @@ namespace draneRio
             this.comboBoxParameters.Items.Clear();
             this.comboBoxProjectDevicesTex = "";
             this.comboBoxParametersText = "";
-            foreach (projectDevice _deviceLabel in frmMain._listProjectDevices)
+            foreach (projectDevice _device in frmMain._listProjectDevices)
             {
-                comboBoxProjectDevices.Items.Add(_deviceLabel.deviceLabel);
+                comboBoxProjectDevices.Items.Add(_device.deviceLabel);
             }
         }
 

@@ -376,7 +376,6 @@ namespace draneRio
         //Mail Format Function
         public static bool isEmail(string emailAddress)
         {
-            bool isMatch;
             // Null or empty input is rejected before the regex runs. An empty box therefore counts
             // as not an address and is stored as "".
             if (string.IsNullOrEmpty(emailAddress))
@@ -387,8 +386,7 @@ namespace draneRio
                     new System.Text.RegularExpressions.Regex
                     (@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
 
-                isMatch= emailRegex.IsMatch(emailAddress);
-                return isMatch;
+                return emailRegex.IsMatch(emailAddress);
             }
         }
 

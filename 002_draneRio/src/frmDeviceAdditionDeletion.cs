@@ -83,7 +83,7 @@ namespace draneRio
             foreach (string name in iconList)
             {
                 using (System.Drawing.Image img = System.Drawing.Image.FromFile(name))
-                    imageList1.Images.Add(Path.GetFileNameWithoutExtension(name.ToString()).ToString(), new System.Drawing.Bitmap(img));
+                    imageList1.Images.Add(Path.GetFileNameWithoutExtension(name), new System.Drawing.Bitmap(img));
             }
             this.listView1.SmallImageList = imageList1;
             foreach (var item in frmMain._listProjectDevices)

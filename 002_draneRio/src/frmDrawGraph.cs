@@ -41,8 +41,7 @@ namespace draneRio
 
         private void frmDrawGraph_Load(object sender, EventArgs e)
         {
-            Icon icon = draneRio.Properties.Resources.enda;
-            this.Icon = icon;
+            this.Icon = draneRio.Properties.Resources.enda;
             if (frmMain._languageSetting == "eng")
             {
                 this.Text = "Draw Graph";

@@ -33,12 +33,8 @@ namespace draneRio.Classes
                 //get the type the Table contains
                 Type tableType = table.RowType.Type;
 
-                //a variable of type ITable to hold our typed table
-                System.Data.Linq.ITable iTable;
-
                 //will call the method GetTable(Type) not the generic version GetTable<T>
-                iTable = frmMain.db.GetTable(tableType);
-                return iTable;
+                return frmMain.db.GetTable(tableType);
             }
             catch (Exception)
             {
@@ -100,9 +96,9 @@ namespace draneRio.Classes
         {
             try
             {
-                string registerList = "DROP TABLE tbl" + _projectDeviceLabel + ";";
+                string dropCommand = "DROP TABLE tbl" + _projectDeviceLabel + ";";
 
-                frmMain.db.ExecuteCommand(registerList);
+                frmMain.db.ExecuteCommand(dropCommand);
                 frmMain.db.SubmitChanges();
 
                 return true;
@@ -489,7 +485,7 @@ namespace draneRio.Classes
 
                         cmd.CommandText += values;
 
-                        int i = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                 }
                 con.Close();
@@ -520,7 +516,6 @@ namespace draneRio.Classes
         public static DataTable readTable(string connectionString, string _projectDeviceName, string registerList, string betweenTimes)
         {
             SqlCeConnection con = null;
-            DataTable dt = new DataTable();
 
             try
             {
@@ -553,10 +548,10 @@ namespace draneRio.Classes
         {
             try
             {
-                string registerList = "DELETE FROM tblReceivedAlarmList WHERE deviceLabel={0};";
+                string deleteCommand = "DELETE FROM tblReceivedAlarmList WHERE deviceLabel={0};";
 
                                             
-                frmMain.db.ExecuteCommand(registerList, _deviceLabel);
+                frmMain.db.ExecuteCommand(deleteCommand, _deviceLabel);
                 frmMain.db.SubmitChanges();
 
                 return true;
