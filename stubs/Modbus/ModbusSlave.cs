@@ -43,7 +43,7 @@ namespace Modbus.Device
                     {
                         if (value < 1 || value > 2000) return Error(function, 3);
                         if (address + value > 0x10000) return Error(function, 2);
-                        bool[] bits = DataStore.Read(function == 1 ? s.CoilDiscretes : s.InputDiscretes, address, value);
+                        bool[] bits = DataStore.Read(function == ModbusMessage.ReadCoils ? s.CoilDiscretes : s.InputDiscretes, address, value);
                         return Data(function, ModbusMessage.PackBits(bits));
                     }
                 case ModbusMessage.ReadHoldingRegisters:
@@ -51,7 +51,7 @@ namespace Modbus.Device
                     {
                         if (value < 1 || value > 125) return Error(function, 3);
                         if (address + value > 0x10000) return Error(function, 2);
-                        ushort[] regs = DataStore.Read(function == 3 ? s.HoldingRegisters : s.InputRegisters, address, value);
+                        ushort[] regs = DataStore.Read(function == ModbusMessage.ReadHoldingRegisters ? s.HoldingRegisters : s.InputRegisters, address, value);
                         byte[] data = new byte[regs.Length * 2];
                         for (int i = 0; i < regs.Length; i++) ModbusMessage.PutUInt16(data, 2 * i, regs[i]);
                         return Data(function, data);
