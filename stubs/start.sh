@@ -3,7 +3,7 @@
 # then runs the program from its folder; the stand-ins stop when it ends.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
-bin="$root/002_draneRio/bin/Debug"
+bin="$root/draneRio/bin/Debug"
 [ -f "$bin/draneRio.exe" ] && [ -f "$root/stubs/ModbusDevice/bin/Debug/ModbusDevice.exe" ] || dotnet build "$root/draneRio.sln" -nologo -v q
 source "$root/stubs/standins.sh"
 # The report export and the MIDANO report write to the Desktop, which Windows always has and a
